@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Rain hider: HIDE_R is 1 while the rain is hidden (under a roof or in a tunnel).
+/// </summary>
+public class hide_RAIN : MonoBehaviour {
+
+	public static int HIDE_R;
+}
