@@ -60,6 +60,14 @@ public class CARRER_MANAGER : MonoBehaviour
         OnEnable();
     }
 
+    /// <summary>
+    /// The continue buttons: loads the career scene, which reads the saved profile.
+    /// </summary>
+    public void CONTINUE()
+    {
+        Application.LoadLevel("CARRER");
+    }
+
     void OnEnable()
     {
         // Replaces the in-memory money with the saved value. GetInt gives 0 when the key does not

@@ -114,7 +114,7 @@ public class INFO_BOX_CARRER : MonoBehaviour
         {
             if (Social.localUser.authenticated)
             {
-                Social.ReportProgress("ACHIEVEMENT_ID_LAWFUL", 100, (bool success) => {
+                Social.ReportProgress(GPGSIds.achievement_zakonoposlushnii, 100, (bool success) => {
                 });
             }
             if (GAME.LANGUAGE == "RUSSIAN")
@@ -243,7 +243,7 @@ public class INFO_BOX_CARRER : MonoBehaviour
         {
             if (Social.localUser.authenticated)
             {
-                Social.ReportProgress("ACHIEVEMENT_ID_BANDIT", 100, (bool success) => {
+                Social.ReportProgress(GPGSIds.achievement_bandit, 100, (bool success) => {
                 });
             }
 

@@ -64,20 +64,20 @@ public class PARKING_LEVELS : MonoBehaviour
         {
             MEDAL.sprite = GOLD;
 
-            // OPEN picks the season: up to 20 is season 1, 21–41 is season 2, and 42–61 is season
+            // ID picks the season: up to 20 is season 1, 21–41 is season 2, and 42–61 is season
             // 3. From 62 up, nothing is counted.
-            if (OPEN < 21)
+            if (ID < 21)
             {
                 PARKING_MANAGER.SCORES_SEASON_1 = PARKING_MANAGER.SCORES_SEASON_1 + 10;
             }
 
 
-            if (OPEN < 42 && OPEN > 20)
+            if (ID < 42 && ID > 20)
             {
                 PARKING_MANAGER.SCORES_SEASON_2 = PARKING_MANAGER.SCORES_SEASON_2 + 10;
             }
 
-            if (OPEN < 62 && OPEN > 41)
+            if (ID < 62 && ID > 41)
             {
                 PARKING_MANAGER.SCORES_SEASON_3 = PARKING_MANAGER.SCORES_SEASON_3 + 10;
             }
@@ -88,17 +88,17 @@ public class PARKING_LEVELS : MonoBehaviour
         {
             MEDAL.sprite = SILVER;
 
-            if (OPEN < 21)
+            if (ID < 21)
             {
                 PARKING_MANAGER.SCORES_SEASON_1 = PARKING_MANAGER.SCORES_SEASON_1 + 8;
             }
 
-            if (OPEN < 42 && OPEN > 20)
+            if (ID < 42 && ID > 20)
             {
                 PARKING_MANAGER.SCORES_SEASON_2 = PARKING_MANAGER.SCORES_SEASON_2 + 8;
             }
 
-            if (OPEN < 62 && OPEN > 41)
+            if (ID < 62 && ID > 41)
             {
                 PARKING_MANAGER.SCORES_SEASON_3 = PARKING_MANAGER.SCORES_SEASON_3 + 8;
             }
@@ -109,18 +109,18 @@ public class PARKING_LEVELS : MonoBehaviour
         {
             MEDAL.sprite = BRONZE;
 
-            if (OPEN < 21)
+            if (ID < 21)
             {
                 PARKING_MANAGER.SCORES_SEASON_1 = PARKING_MANAGER.SCORES_SEASON_1 + 5;
             }
 
 
-            if (OPEN < 42 && OPEN > 20)
+            if (ID < 42 && ID > 20)
             {
                 PARKING_MANAGER.SCORES_SEASON_2 = PARKING_MANAGER.SCORES_SEASON_2 + 5;
             }
 
-            if (OPEN < 62 && OPEN > 41)
+            if (ID < 62 && ID > 41)
             {
                 PARKING_MANAGER.SCORES_SEASON_3 = PARKING_MANAGER.SCORES_SEASON_3 + 5;
             }

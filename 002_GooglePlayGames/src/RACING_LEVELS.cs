@@ -35,7 +35,7 @@ public class RACING_LEVELS : MonoBehaviour {
 
 	/// <summary>
 	/// A missing "RACING"+ID key reads as 0 and locks the button. Medal code 1 adds 10, 2 adds 8
-	/// and 3 adds 5. OPEN below 21 counts for season 1, 21–41 for season 2 and 42–61 for season 3.
+	/// and 3 adds 5. ID below 21 counts for season 1, 21–41 for season 2 and 42–61 for season 3.
 	/// Every enable adds again.
 	/// </summary>
 	void OnEnable () {
@@ -43,37 +43,37 @@ public class RACING_LEVELS : MonoBehaviour {
 		MEDAL_ = PlayerPrefs.GetInt ("RACING_MEDAL"+ID);
 		if (MEDAL_==1) {
 			MEDAL.sprite = GOLD;
-			if (OPEN < 21) {
+			if (ID < 21) {
 				RACING_MANAGER.SCORES_SEASON_1+=10;
 			}
-			if (OPEN < 42 & OPEN > 20) {
+			if (ID < 42 & ID > 20) {
 				RACING_MANAGER.SCORES_SEASON_2+=10;
 			}
-			if (OPEN < 62 & OPEN > 41) {
+			if (ID < 62 & ID > 41) {
 				RACING_MANAGER.SCORES_SEASON_3+=10;
 			}
 		}
 		if (MEDAL_==2) {
 			MEDAL.sprite = SILVER;
-			if (OPEN < 21) {
+			if (ID < 21) {
 				RACING_MANAGER.SCORES_SEASON_1+=8;
 			}
-			if (OPEN < 42 & OPEN > 20) {
+			if (ID < 42 & ID > 20) {
 				RACING_MANAGER.SCORES_SEASON_2+=8;
 			}
-			if (OPEN < 62 & OPEN > 41) {
+			if (ID < 62 & ID > 41) {
 				RACING_MANAGER.SCORES_SEASON_3+=8;
 			}
 		}
 		if (MEDAL_==3) {
 			MEDAL.sprite = BRONZE;
-			if (OPEN < 21) {
+			if (ID < 21) {
 				RACING_MANAGER.SCORES_SEASON_1+=5;
 			}
-			if (OPEN < 42 & OPEN > 20) {
+			if (ID < 42 & ID > 20) {
 				RACING_MANAGER.SCORES_SEASON_2+=5;
 			}
-			if (OPEN < 62 & OPEN > 41) {
+			if (ID < 62 & ID > 41) {
 				RACING_MANAGER.SCORES_SEASON_3+=5;
 			}
 		}

@@ -59,39 +59,39 @@ MEDAL_ = PlayerPrefs.GetInt("RALLY_MEDAL" + ID);
    // 25.
    if(MEDAL_ == 1){
    MEDAL.sprite = GOLD;
-   if(OPEN < 21){
+   if(ID < 21){
    // Totals are only added to here, never reset by this class; re-enabling a button adds its
    // points again unless RALLY_MANAGER reset them first.
    RALLY_MANAGER.SCORES_SEASON_1 = RALLY_MANAGER.SCORES_SEASON_1 + 10;
    }
-   if(OPEN < 42 & OPEN >20){
+   if(ID < 42 & ID >20){
    RALLY_MANAGER.SCORES_SEASON_2 = RALLY_MANAGER.SCORES_SEASON_2 + 10;
    }
-   if(OPEN < 62 & OPEN >41){
+   if(ID < 62 & ID >41){
    RALLY_MANAGER.SCORES_SEASON_3 = RALLY_MANAGER.SCORES_SEASON_3 + 10;
    }
    }
   if(MEDAL_ == 2){
   MEDAL.sprite = SILVER;
-   if(OPEN < 21){
+   if(ID < 21){
    RALLY_MANAGER.SCORES_SEASON_1 = RALLY_MANAGER.SCORES_SEASON_1 + 8;
    }
-   if(OPEN < 42 & OPEN >20){
+   if(ID < 42 & ID >20){
    RALLY_MANAGER.SCORES_SEASON_2 = RALLY_MANAGER.SCORES_SEASON_2 + 8;
    }
-   if(OPEN < 62 & OPEN >41){
+   if(ID < 62 & ID >41){
    RALLY_MANAGER.SCORES_SEASON_3 = RALLY_MANAGER.SCORES_SEASON_3 + 8;
    }
   }
   if(MEDAL_ == 3){
   MEDAL.sprite = BRONZE;
-   if(OPEN < 21){
+   if(ID < 21){
    RALLY_MANAGER.SCORES_SEASON_1 = RALLY_MANAGER.SCORES_SEASON_1 + 5;
    }
-   if(OPEN < 42 & OPEN >20){
+   if(ID < 42 & ID >20){
    RALLY_MANAGER.SCORES_SEASON_2 = RALLY_MANAGER.SCORES_SEASON_2 + 5;
    }
-   if(OPEN < 62 & OPEN >41){
+   if(ID < 62 & ID >41){
    RALLY_MANAGER.SCORES_SEASON_3 = RALLY_MANAGER.SCORES_SEASON_3 + 5;
    }
   }

@@ -31,11 +31,9 @@ public class TRAFFIC_MANAGER : MonoBehaviour {
 
 	public void NEXT()
 	{
-		// These zero the PARKING_MANAGER totals. The TRAFFIC_MANAGER totals shown below are left
-		// as they are.
-		PARKING_MANAGER.SCORES_SEASON_1 = 0;
-		PARKING_MANAGER.SCORES_SEASON_2 = 0;
-		PARKING_MANAGER.SCORES_SEASON_3 = 0;
+		TRAFFIC_MANAGER.SCORES_SEASON_1 = 0;
+		TRAFFIC_MANAGER.SCORES_SEASON_2 = 0;
+		TRAFFIC_MANAGER.SCORES_SEASON_3 = 0;
 
 		AudioSource.PlayClipAtPoint (CLICK, Camera.main.transform.position);
 		CURRENT_SEASON ++;
@@ -49,9 +47,9 @@ public class TRAFFIC_MANAGER : MonoBehaviour {
 
 	public void PREV()
 	{
-		PARKING_MANAGER.SCORES_SEASON_1 = 0;
-		PARKING_MANAGER.SCORES_SEASON_2 = 0;
-		PARKING_MANAGER.SCORES_SEASON_3 = 0;
+		TRAFFIC_MANAGER.SCORES_SEASON_1 = 0;
+		TRAFFIC_MANAGER.SCORES_SEASON_2 = 0;
+		TRAFFIC_MANAGER.SCORES_SEASON_3 = 0;
 
 		AudioSource.PlayClipAtPoint (CLICK, Camera.main.transform.position);
 		CURRENT_SEASON --;

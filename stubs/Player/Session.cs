@@ -26,7 +26,6 @@ namespace Player
 		{
 			Application.QuitRequested = false;
 			World.Load(scene);
-			output.WriteLine("scene " + World.LoadedScene);
 		}
 
 		public void Stop() => PlayerPrefs.Save();

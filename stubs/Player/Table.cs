@@ -26,9 +26,9 @@ namespace Player
 		public static T Add<T>(this GameObject g) where T : Component => (T)g.AddComponent(typeof(T));
 
 		/// <summary>An object that only Instantiate copies.</summary>
-		public static GameObject Prefab(string name)
+		public static GameObject Prefab(string name, string tag = null)
 		{
-			var g = Obj(name);
+			var g = Obj(name, tag: tag);
 			prefabs.Add(g);
 			return g;
 		}

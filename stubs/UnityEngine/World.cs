@@ -295,6 +295,7 @@ namespace UnityEngine
 				Objects.Clear();
 				Coroutines.Clear();
 				pendingDestroys.Clear();
+				pendingLoads.Clear();
 				AdditiveScenes.Clear();
 				LoadedScene = name;
 			}

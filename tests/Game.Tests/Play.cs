@@ -25,6 +25,14 @@ namespace Game.Tests
 			session.Start(scene);
 		}
 
+		/// <summary>Quits and starts the game again on the same PlayerPrefs folder.</summary>
+		public void Restart(string scene)
+		{
+			session.Stop();
+			PlayerPrefs.Reload();
+			session.Start(scene);
+		}
+
 		/// <summary>Runs commands and gives what they printed.</summary>
 		public string Run(params string[] commands)
 		{
@@ -34,5 +42,7 @@ namespace Game.Tests
 		}
 
 		public string Output => output.ToString();
+
+		public GameObject Find(string name) => World.Objects.Find(o => o.name == name);
 	}
 }
