@@ -137,6 +137,18 @@ public class GAME : MonoBehaviour {
 		AudioSource.PlayClipAtPoint(BUY_SND,Camera.main.transform.position);
 	}
 
+	/// <summary>
+	/// The ENGINE_RUN button: starts the engine, releases the handbrake and brings the driving UI back.
+	/// </summary>
+	public void ENGINE_START()
+	{
+		PLAYER.GetComponent<RCC_CarControllerV3> ().engineRunning = true;
+		PLAYER.GetComponent<RCC_CarControllerV3> ().handbrakeInput = 0;
+		ENGINE_RUN.SetActive (false);
+		GAME_UI.SetActive (true);
+		Brake_button.GetComponent<Image> ().enabled = true;
+	}
+
 	void  Awake ()
     {
       PLAYER = GameObject.Find("ZIL130_MAIN");
@@ -215,6 +227,8 @@ public class GAME : MonoBehaviour {
 		TIME_OF_DAY_ = PlayerPrefs.GetInt("TIME_OF_DAY");
         RAIN_ = PlayerPrefs.GetInt("RAIN");
         HITS_ = PlayerPrefs.GetInt("HINTS");
+		//ARCADE MODE (CARRER_MODE 1)
+		ARCADE_MODE = PlayerPrefs.GetInt("CARRER_MODE");
 		//KUZOV SETTINGS
 		KUZOV_SELECT = 0;
 		//CARGO MODE NONE
@@ -415,7 +429,7 @@ public class GAME : MonoBehaviour {
 			// Leaving photo mode undoes OPEN_PHOTOMODE. The lights move back from z 3.55 to 1.93,
 			// the colliders are restored, the flare fade speed goes back to 1, and the pause menu
 			// is shown again.
-			if (Input.GetKeyUp (KeyCode.Escape) || Input.GetButtonUp ("BACK") & PHOTO_MODE1.activeInHierarchy == ET) {
+			if ((Input.GetKeyUp (KeyCode.Escape) || Input.GetButtonUp ("BACK")) & PHOTO_MODE1.activeInHierarchy == ET) {
 				HUE_ = 0f;
 				SAT_ = 0f;
 				BRIGHT_ = 0f;

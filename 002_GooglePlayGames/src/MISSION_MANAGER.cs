@@ -226,13 +226,13 @@ public class MISSION_MANAGER : MonoBehaviour
         {
             if(GAME.BENZIN_DOUBLEBAK == 1)
             {
-            // Full scale is 350 with the double tank and 175 otherwise. 175 fuel fills half the
-            // bar with the double tank and all of it without.
-            podgotovka_UI_BENZIN.GetComponent<Image>().fillAmount = GAME.BENZIN_CURRENT / 350;
+            // Full scale is 350 with the double tank and 175 otherwise, divided as floats: 175 fuel
+            // fills half the bar with the double tank and all of it without.
+            podgotovka_UI_BENZIN.GetComponent<Image>().fillAmount = GAME.BENZIN_CURRENT / 350f;
             }
             else
             {
-            podgotovka_UI_BENZIN.GetComponent<Image>().fillAmount = GAME.BENZIN_CURRENT / 175;
+            podgotovka_UI_BENZIN.GetComponent<Image>().fillAmount = GAME.BENZIN_CURRENT / 175f;
             }
            
 

@@ -1,5 +1,6 @@
 // The player's scene tables: the objects that each scene's scripts find by name, tag or path, the scripts
 // that scene runs, and the references that must point at one shared object. Everything else is blank (Table).
+using System.Linq;
 using UnityEngine;
 using static Player.Table;
 
@@ -17,7 +18,11 @@ namespace Player
 			{
 				case "MENU": Menu(); break;
 				case "CARRER": Carrer(); break;
-				default: Debug.Log("scene " + name + " has no table"); break;
+				default:
+					// A sector of the career world: its own objects stand in one root.
+					if (name.StartsWith("MAP_")) Obj("[" + name + "]");
+					else Debug.Log("scene " + name + " has no table");
+					break;
 			}
 			Finish();
 		}
@@ -59,6 +64,8 @@ namespace Player
 			carrer.BLUR = menu.BLUR;
 			carrer.INFO_BOX = Obj("INFO_BOX", menu.CARRER_MENU, false);
 			carrer.INFO_BOX.Add<INFO_BOX_CARRER>();
+			carrer.TARGETS_UI = Obj("TARGETS_UI", menu.CARRER_MENU, false);
+			carrer.TARGETS_UI.Add<TARGETS_>().TARGETS = Blanks<UnityEngine.UI.Text>(10, "TARGET");
 			carrer.DESIGN_UI = Obj("DESIGN_UI", menu.CARRER_MENU, false);
 			carrer.DESIGN_UI.Add<GARAGE_THEME>().GARAGE_TEXTURE = menu.GARAGE_TEXTURE;
 			carrer.DESIGN_UI.GetComponent<GARAGE_THEME>().SPR_GARAGE = Blanks<Sprite>(7, "SPR_GARAGE");
@@ -131,30 +138,140 @@ namespace Player
 
 		static void Set(object target, string field, object value) => target.GetType().GetField(field)?.SetValue(target, value);
 
+		static GameObject Zone(string name, Vector3 position, Vector3 size, GameObject parent = null, bool active = true)
+		{
+			var zone = Obj(name, parent, active);
+			zone.transform.position = position;
+			var box = zone.Add<BoxCollider>();
+			box.size = size;
+			box.isTrigger = true;
+			return zone;
+		}
+
 		static void Carrer()
 		{
-			var camera = MainCamera("RCCMainCamera", Obj("Pivot", Obj("MainCamera")));
+			var game = Obj("GAME").Add<GAME>();
+			var rig = Share(Obj("MainCamera"), "CAMERA");
+			rig.Add<RCC_Camera>();
+			var camera = MainCamera("RCCMainCamera", Obj("Pivot", rig));
 			Obj("DAMAGE_EFFECT", camera, false);
 			Obj("CHECKPOINT_EFFECT", camera, false);
 			Obj("Terrain").Add<Terrain>();
+			var sky = Obj("SKY");
+			sky.Add<TOD_Time>();
+			sky.Add<TOD_Sky>();
+			sky.Add<TOD_Weather>();
 
-			var truck = Obj("ZIL130_MAIN");
+			var truck = Share(Obj("ZIL130_MAIN"), "PLAYER", "player", "ZIL");
 			truck.Add<RCC_CarControllerV3>().PlayerTruck = true;
 			truck.Add<Rigidbody>();
 			truck.Add<BoxCollider>().size = new Vector3(2.5f, 3f, 7f);
-			Obj("COLLIDER_PLAYER", truck, tag: "Player").Add<BoxCollider>().size = new Vector3(2.5f, 3f, 7f);
+			truck.Add<DAMAGE_SYSTEM>();
+			truck.Add<Dvorniki>();
+			Obj("Colliders", truck, tag: "Player").Add<BoxCollider>().size = new Vector3(2.5f, 3f, 7f);
 			Obj("COLLIDER_PLAYER2", truck, tag: "Player2").Add<BoxCollider>().size = new Vector3(2.5f, 3f, 7f);
+			var fan = Obj("FAN", truck).Add<INTERIER_CONTROL>();
+			fan.IS_FAN = true;
+			fan.transform.localPosition = new Vector3(0, 0, 2);
+			fan.gameObject.Add<BoxCollider>().size = new Vector3(0.5f, 0.5f, 0.5f);
+			var antiradar = Obj("ANTIRADAR", truck).Add<INTERIER_CONTROL>();
+			antiradar.IS_ANTIRADAR = true;
+			antiradar.antiradar = Obj("ANTIRADAR_SWITCH", antiradar.gameObject);
+			antiradar.antiradar.Add<BoxCollider>();
 
-			var canvas = Obj("Canvas");
+			var canvas = Share(Obj("Canvas"), "CANVAS");
+			var ui = Share(Obj("UI", canvas), "UI");
+			Share(Obj("GAME_UI", ui), "GAME_UI", "UI_CANVAS");
+			Share(Obj("Brake_button", ui), "Brake_button", "BRAKE_BUTTON", "BRAKE");
+			Obj("HANDBRAKE_BAR", ui).Add<BRAKE_>();
+			Share(Obj("ENGINE_RUN", ui, false), "ENGINE_RUN");
 			var events = Obj("EVENTS", canvas);
 			foreach (var panel in new[] { "DPS_FALIED", "PATRUL_SHTRAF", "PASSENGER_SERVICE", "MAFIA_SERVICE", "ENGINE_STOP_PASSENGER", "ENGINE_STOP_MAFIA", "ENGINE_STOP_DPS", "DPS_SERVICE" })
 				Obj(panel, events, false);
 			Obj("cont", Obj("cont", Obj("DPS_CHASE", events, false)));
 
-			var game = Obj("GAME").Add<GAME>();
-			game.CANVAS = canvas;
 			game.BLUR = camera.Add<UnityStandardAssets.ImageEffects.BlurOptimized>();
 			game.cc_saturation = camera.Add<CC_HueSaturationValue>();
+			game.GLOBAL_MAP_ = Obj("GLOBAL_MAP_", canvas, false);
+			game.PAUSE_UI = Obj("PAUSE_UI", active: false);
+			game.PAUSE_MAIN = Obj("PAUSE_MAIN", game.PAUSE_UI);
+
+			// The phone, the street lights and the company's daily report.
+			Obj("PHONE", ui).Add<MOBILE_UI>().TIME = Obj("PHONE_TIME", ui);
+			Obj("STREET_LIGHT").Add<Street_light>();
+			var company = Obj("COMPANY_SERVICE").Add<COMPANY_SERVICE>();
+			company.REPORT_UI = Obj("REPORT_UI", canvas, false);
+			company.REPORT_UI.Add<REPORT>();
+
+			// The story missions: each mission object holds its MISSION_CONTROL and the pieces it is made of.
+			var missions = Obj("MISSION_MANAGER").Add<MISSION_MANAGER>();
+			missions.COMPLETE_UI = Obj("COMPLETE_UI", canvas, false);
+			missions.COMPLETE_UI.Add<HIDE_MC>();
+			missions.ZADANIE_OBJ = new GameObject[24];
+			for (int n = 0; n < 24; n++)
+			{
+				var mission = missions.ZADANIE_OBJ[n] = Obj("ZADANIE_" + n, active: false);
+				var control = mission.Add<MISSION_CONTROL>();
+				control.BONUS_MONEY = 1000 + 250 * n;
+				control.BONUS_XP = 0.05f;
+				if (n == 1) Obj("FEAR", mission).Add<FEAR_UI>();
+				else if (n == 18)
+				{
+					control.NEED_PHOTO_CEHCKPOINTS = 3;
+					for (int i = 0; i < 3; i++) Zone("PHOTO_POINT" + i, new Vector3(400 + 50 * i, 0, 300), new Vector3(10, 5, 10), mission).Add<CHECKPOINT_>();
+				}
+				else if (n == 19)
+				{
+					control.NEED_DESTROYED_CARS = 1;
+					Zone("MISSION_CAR", new Vector3(600, 0, 300), new Vector3(2, 2, 4), mission).Add<CHANGE_CAR>();
+				}
+				else Zone("MISSION_POINT" + n, new Vector3(200 + 10 * n, 0, 200), new Vector3(8, 5, 8), mission).Add<MISSION_CHECKPOINT>();
+			}
+
+			// The world map, its ground for the waypoint taps, and the waypoint prefab.
+			Obj("EventSystem").Add<UnityEngine.EventSystems.EventSystem>();
+			var map = Obj("MAP_MANAGER").Add<GLOBAL_MAP>();
+			Zone("MAP_GROUND", new Vector3(1500, -10, 1250), new Vector3(4000, 10, 4000)).GetComponent<BoxCollider>().isTrigger = false;
+			map.PREFAB_POINT = Prefab("MAP_POINT", "POINT_FINISH");
+			Obj("POINT_POS", map.PREFAB_POINT);
+
+			// The sectors of the world, each streaming its map scene.
+			for (int i = 1; i <= 2; i++)
+			{
+				var sector = Zone("SECTOR_" + i, new Vector3(1000 * i, 0, 1000), new Vector3(900, 200, 900)).Add<SECTOR_SYSTEMS>();
+				sector.MAP_NAME = "MAP_" + i;
+				sector.current_sector = i;
+				sector.dynamic_loading = true;
+			}
+
+			// A page of the book, and the book panel.
+			var book = Zone("BOOK_PAGE3", new Vector3(300, 0, 600), new Vector3(3, 3, 3)).Add<BOOK>();
+			book.ID_ = 3;
+			book.UI_ = Obj("BOOK_UI", canvas, false);
+			book.UI_.Add<PHOTO_COLLAGE>().PAGES = Blanks<GameObject>(17, "BOOK_PAGE_");
+
+			// The radio, its stations (two songs each) and the player of the driver's own music.
+			var radio = Obj("RADIO", ui).Add<RADIO_>();
+			radio.RADIO_MANAGER = Obj("RADIO_MANAGER", active: false);
+			var music = radio.RADIO_MANAGER.Add<music>();
+			music.audio1 = radio.RADIO_MANAGER.Add<AudioSource>();
+			music.SONG_NAME = Obj("SONG_TITLE", ui).Add<UnityEngine.UI.Text>();
+			foreach (var style in new[] { "ROCK", "RAP", "POP", "SHANSON", "ELECTRO" })
+				typeof(music).GetField(style + "Musics").SetValue(music, new Clips { clips = Blanks<AudioClip>(2, style + "_SONG_") });
+			foreach (var clip in new[] { music.ROCKMusics, music.RAPMusics, music.POPMusics, music.SHANSONMusics, music.ELECTROMusics }.SelectMany(c => c.clips))
+				clip.length = 180f;
+			var mp3 = Obj("MP3_PLAYER").Add<MusicPlayer>();
+			mp3.source = mp3.gameObject.Add<AudioSource>();
+			mp3.RADIO = radio.RADIO_OBJ = Obj("RADIO_OBJ", ui, false);
+
+			// A speed camera (limit 60) and its warning zone, a deep water, and a hint on the road.
+			var radar = Zone("RADAR", new Vector3(500, 0, 900), new Vector3(10, 5, 10)).Add<RADAR_>();
+			radar.RADAR_SPEED = 60;
+			radar.SHTRAF_WINDOW = Obj("SHTRAF_WINDOW", canvas, false);
+			radar.SHTRAF_WINDOW.Add<SHTRAF>();
+			Zone("RADAR_ZONE", new Vector3(500, 0, 800), new Vector3(30, 5, 200)).Add<RADAR_DIST>().RADAR_SPEED = 60;
+			Zone("WATER", new Vector3(800, 28, 900), new Vector3(40, 10, 40)).Add<WATER_CONTROL>();
+			Zone("HINT", new Vector3(100, 0, 100), new Vector3(10, 5, 10)).Add<HINT_>().HINT_TYPE_ = "CTO";
 		}
 	}
 }

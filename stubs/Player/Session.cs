@@ -66,6 +66,13 @@ namespace Player
 				case "show": Show(Named(w[1])); break;
 				case "prefs": foreach (var kv in PlayerPrefs.All) output.WriteLine(kv.Key + " = " + System.Convert.ToString(kv.Value, CultureInfo.InvariantCulture)); break;
 				case "scene": output.WriteLine("scene " + string.Join(" + ", new[] { World.LoadedScene }.Concat(World.AdditiveScenes))); break;
+				case "key": Input.Released.Add(w[1]); World.Frame(); Input.Released.Clear(); break;
+				case "click":
+					Input.mousePosition = w.Length > 2 ? new Vector3(F(w[1]), F(w[2]), 0) : new Vector3(Screen.width / 2, Screen.height / 2, 0);
+					Input.MouseHeld = Input.MouseReleased = true;
+					World.Frame();
+					Input.MouseHeld = Input.MouseReleased = false;
+					break;
 				case "drive": Truck().DriveSpeed = float.Parse(w[1], CultureInfo.InvariantCulture); break;
 				case "move": Named(w[1]).transform.position = new Vector3(F(w[2]), F(w[3]), F(w[4])); break;
 				case "load": Start(w[1]); break;

@@ -12,6 +12,14 @@ namespace Player
 	static class Table
 	{
 		static readonly List<GameObject> prefabs = new List<GameObject>();
+		static readonly Dictionary<string, GameObject> shared = new Dictionary<string, GameObject>();
+
+		/// <summary>One scene object that every script's empty reference field of these names points at.</summary>
+		public static GameObject Share(GameObject g, params string[] names)
+		{
+			foreach (var n in names) shared[n] = g;
+			return g;
+		}
 
 		/// <summary>A scene object; Blank, so it has the built-in parts (Text, Image, AudioSource...) that scripts ask it for.</summary>
 		public static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = null)
@@ -48,6 +56,7 @@ namespace Player
 			}
 			foreach (var p in prefabs) World.MakePrefab(p);
 			prefabs.Clear();
+			shared.Clear();
 		}
 
 		static IEnumerable<GameObject> Tree(GameObject o) => new[] { o }.Concat(o.transform.Cast<Transform>().SelectMany(t => Tree(t.gameObject)));
@@ -60,7 +69,8 @@ namespace Player
 					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField))) || f.IsNotSerialized || f.IsInitOnly) continue;
 					object v = f.GetValue(target);
 					if (v is UnityEngine.Object o ? o : v != null) continue;
-					object blank = Blank(f.FieldType, f.Name);
+					object blank = !shared.TryGetValue(f.Name, out var g) ? Blank(f.FieldType, f.Name)
+						: f.FieldType == typeof(GameObject) ? g : typeof(Component).IsAssignableFrom(f.FieldType) ? g.GetComponent(f.FieldType) : null;
 					if (blank != null) f.SetValue(target, blank);
 				}
 		}

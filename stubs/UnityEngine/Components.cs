@@ -115,11 +115,13 @@ namespace UnityEngine
 			Vector3 o = transform.InverseTransformPoint(origin) - center, d = transform.InverseTransformDirection(dir);
 			Vector3 s = transform.lossyScale, h = size / 2;
 			d = new Vector3(d.x / s.x, d.y / s.y, d.z / s.z);
+			distance = 0;
+			if (Math.Abs(o.x) <= h.x && Math.Abs(o.y) <= h.y && Math.Abs(o.z) <= h.z) return false; // a ray from inside a collider does not hit it
 			float tmin = 0, tmax = float.MaxValue;
 			for (int i = 0; i < 3; i++)
 			{
 				float oi = i == 0 ? o.x : i == 1 ? o.y : o.z, di = i == 0 ? d.x : i == 1 ? d.y : d.z, hi = i == 0 ? h.x : i == 1 ? h.y : h.z;
-				if (Math.Abs(di) < 1e-9) { if (oi < -hi || oi > hi) { distance = 0; return false; } continue; }
+				if (Math.Abs(di) < 1e-9) { if (oi < -hi || oi > hi) return false; continue; }
 				float t1 = (-hi - oi) / di, t2 = (hi - oi) / di;
 				tmin = Math.Max(tmin, Math.Min(t1, t2)); tmax = Math.Min(tmax, Math.Max(t1, t2));
 			}

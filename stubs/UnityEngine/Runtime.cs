@@ -94,7 +94,12 @@ namespace UnityEngine
 		public static int width = 1280, height = 720;
 		public static bool fullScreen = true;
 		public static int sleepTimeout;
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		/// <summary>A size of 0 or less is not a screen size, and is ignored.</summary>
+		public static void SetResolution(int w, int h, bool full)
+		{
+			if (w > 0 && h > 0) { width = w; height = h; }
+			fullScreen = full;
+		}
 	}
 
 	public static class SleepTimeout { public const int NeverSleep = -1, SystemSetting = -2; }
