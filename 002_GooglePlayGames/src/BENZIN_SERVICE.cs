@@ -286,7 +286,7 @@ public class BENZIN_SERVICE : MonoBehaviour {
             // or blurred UI is active.
             if (player.GetComponent<RCC_CarControllerV3>().speed < 1 & ZAPRKAVKA_UI.activeInHierarchy == false & V_ZAPRAVKE == 0 & ZAPRAVKA_REMONT_UI.activeInHierarchy == false & !DPS_PATRUL.CHASE & BLOW_ == 0 & !GAME.BLUR_UI) {
                 UI_STOP_ENGINE.SetActive(true);
-                OTMENA_TEXT.text = "Выход";
+                if (GAME.LANGUAGE == "RUSSIAN") { OTMENA_TEXT.text = "Выход"; } else { OTMENA_TEXT.text = "Quit"; }
             } else {
                 UI_STOP_ENGINE.SetActive(false);
             }

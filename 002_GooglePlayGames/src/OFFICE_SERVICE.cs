@@ -96,7 +96,7 @@ STATUS_BIG.text = "Водитель нанят!";
 }
 else
 {
-STATUS_BIG.text = "Driver busy!";
+STATUS_BIG.text = "Driver hired!";
 }
 // Charged before the slot search, so if all five slots are already taken the money is still spent
 // and nothing is saved.
@@ -206,7 +206,14 @@ search_time = 0;
     public void SEARCH_()
     {
         RECRUIT_COST = 0;
-        RECRUIT.text = "" + RECRUIT_COST + " Руб";
+        if (GAME.LANGUAGE == "RUSSIAN")
+        {
+            RECRUIT.text = "" + RECRUIT_COST + " Руб";
+        }
+        else
+        {
+            RECRUIT.text = "" + RECRUIT_COST + " Rub";
+        }
         DRIVER_UI.SetActive(false);
         search_time = 0;
         STATUS_IMG.fillAmount = 0;

@@ -196,12 +196,9 @@ namespace Player
 			game.PAUSE_UI = Obj("PAUSE_UI", active: false);
 			game.PAUSE_MAIN = Obj("PAUSE_MAIN", game.PAUSE_UI);
 
-			// The phone, the street lights and the company's daily report.
+			// The phone and the street lights.
 			Obj("PHONE", ui).Add<MOBILE_UI>().TIME = Obj("PHONE_TIME", ui);
 			Obj("STREET_LIGHT").Add<Street_light>();
-			var company = Obj("COMPANY_SERVICE").Add<COMPANY_SERVICE>();
-			company.REPORT_UI = Obj("REPORT_UI", canvas, false);
-			company.REPORT_UI.Add<REPORT>();
 
 			// The story missions: each mission object holds its MISSION_CONTROL and the pieces it is made of.
 			var missions = Obj("MISSION_MANAGER").Add<MISSION_MANAGER>();
@@ -272,6 +269,74 @@ namespace Player
 			Zone("RADAR_ZONE", new Vector3(500, 0, 800), new Vector3(30, 5, 200)).Add<RADAR_DIST>().RADAR_SPEED = 60;
 			Zone("WATER", new Vector3(800, 28, 900), new Vector3(40, 10, 40)).Add<WATER_CONTROL>();
 			Zone("HINT", new Vector3(100, 0, 100), new Vector3(10, 5, 10)).Add<HINT_>().HINT_TYPE_ = "CTO";
+			Services(canvas);
+		}
+
+		/// <summary>The roadside services (each zone with its own prompt and panels) and the road events.</summary>
+		static void Services(GameObject canvas)
+		{
+			var fuel = Zone("BENZIN", new Vector3(1200, 0, 300), new Vector3(12, 5, 20)).Add<BENZIN_SERVICE>();
+			Zone("GAS_STATION", new Vector3(1200, 0, 330), new Vector3(10, 6, 10)).Add<BLOW_GASSTATION>();
+			Obj("GAS_STATION_MAN").Add<BLOW_MAN>().gameObject.Add<Animation>().clip = new AnimationClip { name = "idle" };
+
+			var wash = Zone("WASH", new Vector3(1830, 10, 1490), new Vector3(10, 5, 20)).Add<WASH_SERVICE>();
+			wash.WASH_CITY = true;
+			wash.WASH_UI = Obj("WASH_PANEL", canvas, false);
+			var washing = wash.WASH_UI.Add<WASH_SERVICE_>();
+			washing.THIS_UI = Obj("WASH_OPTIONS", wash.WASH_UI);
+			washing.WASH_UI = Obj("WASH_PROGRESS", wash.WASH_UI, false);
+			foreach (var option in new[] { "MAIN_WASH", "CORROSION", "ANTI_DIRT" })
+				typeof(WASH_SERVICE_).GetField(option).SetValue(washing, Obj(option, washing.THIS_UI).Add<UnityEngine.UI.Toggle>());
+			var rig = Zone("WASH_RIG", new Vector3(1826, 10, 1490), new Vector3(6, 6, 6)).Add<wash_control>();
+			rig.ROL3 = Obj("ROL3", rig.gameObject);
+			rig.ROL3.Add<wah_roll_y>().enabled = false;
+			Zone("WASH_CAMERA", new Vector3(1826, 10, 1490), new Vector3(8, 6, 8)).Add<WASH_CAM_TRIGGER>();
+
+			var cto = Zone("CTO", new Vector3(2125, 9, 1545), new Vector3(15, 5, 15)).Add<CTO_SERVICE>();
+			cto.CTO_1 = true;
+			cto.CTO_UI = Obj("CTO_UI", canvas, false);
+			foreach (var page in new[] { "CTO_MAIN_UI", "CTO_REPAIR_UI", "CTO_COLORS_UI", "CTO_UPGRADE_UI", "CTO_ACCSES_UI" })
+				typeof(CTO_SERVICE).GetField(page).SetValue(cto, Obj(page, cto.CTO_UI, page == "CTO_MAIN_UI"));
+			var tile = Obj("CTO_SKIN_TILE", cto.CTO_COLORS_UI, tag: "SKIN").Add<SKIN_>();
+			tile.ID_ = 2; tile.COST_ = 6000;
+			tile.TEXT_ = Obj("CTO_SKIN_PRICE", tile.gameObject).Add<UnityEngine.UI.Text>();
+			var buy = Obj("CTO_BUY", cto.CTO_COLORS_UI).Add<CHECK_BUYUI>();
+			buy.IS_ITEMS = true;
+			buy.BUY = tile.BUY_ = Obj("CTO_BUY_BUTTON", cto.CTO_COLORS_UI).Add<UnityEngine.UI.Button>();
+
+			Zone("MOTEL", new Vector3(700, 0, 1200), new Vector3(12, 5, 12)).Add<SLEEP_SERVICE>();
+
+			var house = Zone("HOUSE", new Vector3(900, 0, 1500), new Vector3(10, 5, 10)).Add<HOUSE_SERVICE>();
+			house.CURRENT_HOUSE = 1;
+			house.CURRENT_PRICE = 50000;
+			house.CURRENT_ARENDA = 400;
+			house.CURRENT_TYPE = "Квартира";
+			house.BUY_BUTTON = Obj("HOUSE_BUY_BUTTON", canvas).Add<UnityEngine.UI.Button>();
+			Obj("HOUSE_SIGN", house.gameObject).Add<HOUSE_ARENDA_TEXT>().ID_ = 1;
+
+			Zone("OFFICE", new Vector3(1600, 0, 800), new Vector3(10, 5, 10)).Add<OFFICE_SERVICE>();
+			var company = Zone("COMPANY_SERVICE", new Vector3(1700, 0, 800), new Vector3(10, 5, 10)).Add<COMPANY_SERVICE>();
+			company.BUY_BUTTON = Obj("COMPANY_BUY_BUTTON", canvas);
+			company.REPORT_UI = Obj("REPORT_UI", canvas, false);
+			company.REPORT_UI.Add<REPORT>();
+			company.NAME_FIELD = Obj("COMPANY_NAME_FIELD", canvas);
+			company.NAME_FIELD.Add<UnityEngine.UI.InputField>();
+			var sign = Obj("COMPANY_SIGN_NAME", company.gameObject, false);
+			Obj("COMPANY_SIGN", company.gameObject).Add<COMPANY_ACTIVE>().NAME1 = sign;
+			Obj("COMPANY_NAME_TEXT", sign).Add<COMPANY_NAME_TEXTMESH>();
+
+			// The road events: a blast ahead, a tree or an object across the road, and the event spawners.
+			var blast = Zone("EXPLODE_EVENT", new Vector3(300, 0, 1800), new Vector3(10, 5, 10)).Add<EXPLODE_EVENT>();
+			blast.EXPLODE_POS = Obj("EXPLODE_POS", blast.gameObject);
+			blast.EXPLODE_PREFAB = Prefab("EXPLOSION");
+			var tree = Zone("TREE_EVENT", new Vector3(400, 0, 1800), new Vector3(1, 10, 1)).Add<DYNAMIC_EVENT>();
+			tree.TREE = true;
+			Zone("ROAD_EVENT", new Vector3(500, 0, 1800), new Vector3(10, 5, 10)).Add<DYNAMIC_EVENT>().OBJ = Obj("ROAD_EVENT_OBJ", active: false);
+			var generator = Zone("EVENT_GENERATOR", new Vector3(600, 0, 1800), new Vector3(10, 5, 10)).Add<EVENT_GENERATOR>();
+			generator.PREFAB = Prefab("GENERATED_EVENT");
+			generator.PREFAB.Add<EVENT_DIST_DESTROYED>();
+			var random = Zone("EVENT_RANDOM", new Vector3(700, 0, 1800), new Vector3(10, 5, 10)).Add<EVENT_RANDOM>();
+			random.EVENTS = new[] { Prefab("RANDOM_EVENT0"), Prefab("RANDOM_EVENT1") };
 		}
 	}
 }

@@ -17,13 +17,13 @@ namespace Player
 		public Session(TextWriter output)
 		{
 			this.output = output;
-			Debug.Output = s => output.WriteLine(s);
-			World.SceneNames = Scenes.Names;
-			World.BuildScene = Scenes.Build;
 		}
 
 		public void Start(string scene)
 		{
+			Debug.Output = s => output.WriteLine(s);
+			World.SceneNames = Scenes.Names;
+			World.BuildScene = Scenes.Build;
 			Application.QuitRequested = false;
 			World.Load(scene);
 		}
@@ -109,13 +109,12 @@ namespace Player
 		{
 			string s = o.name + (o.activeInHierarchy ? " active" : " inactive");
 			foreach (var c in o.GetComponents<Component>())
-				s += c switch
+				s += (c is Selectable b ? " interactable=" + b.interactable : "") + c switch
 				{
 					Text t => " text=\"" + t.text + "\"",
 					TMPro.TextMeshPro t => " text=\"" + t.text + "\"",
 					Image i => " fill=" + i.fillAmount.ToString(CultureInfo.InvariantCulture) + (i.sprite != null ? " sprite=" + i.sprite.name : ""),
 					Slider sl => " value=" + sl.value.ToString(CultureInfo.InvariantCulture),
-					Button b => " interactable=" + b.interactable,
 					Toggle t => " on=" + t.isOn,
 					InputField f => " input=\"" + f.text + "\"",
 					_ => ""

@@ -250,9 +250,9 @@ namespace Game.Tests
 		{
 			Directory.CreateDirectory("Assets/RADIO_MUSIC1");
 			foreach (var song in new[] { "a.mp3", "b.mp3", "c.mp3" }) File.WriteAllText("Assets/RADIO_MUSIC1/" + song, "");
+			var play = Career();
 			Application.isEditor = true;
-			Play play;
-			try { play = Career(); }
+			try { play.Run("load CARRER"); }
 			finally { Application.isEditor = false; }
 			play.Run("frames 1", "tap MusicPlayer.NEXT");
 			var first = play.Run("show SONG");

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Collections.Generic;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -17,6 +20,7 @@ namespace Game.Tests
 
 		public Play(string scene, params string[] prefs)
 		{
+			NewRun();
 			Directory.CreateDirectory(PrefsDir);
 			File.WriteAllLines(Path.Combine(PrefsDir, "playerprefs.txt"), prefs);
 			Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", PrefsDir);
@@ -25,11 +29,24 @@ namespace Game.Tests
 			session.Start(scene);
 		}
 
+		static List<(FieldInfo field, object value)> firstValues;
+
+		/// <summary>A new run of the game starts with every static as it first stood, as in a new process.</summary>
+		static void NewRun()
+		{
+			firstValues ??= new[] { typeof(GAME), typeof(GameObject), typeof(Session) }.SelectMany(t => t.Assembly.GetTypes())
+				.Where(t => !t.IsGenericTypeDefinition)
+				.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				.Where(f => !f.IsLiteral && !f.IsInitOnly)
+				.Select(f => (f, f.GetValue(null))).ToList();
+			foreach (var (field, value) in firstValues) field.SetValue(null, value);
+		}
+
 		/// <summary>Quits and starts the game again on the same PlayerPrefs folder.</summary>
 		public void Restart(string scene)
 		{
 			session.Stop();
-			PlayerPrefs.Reload();
+			NewRun();
 			session.Start(scene);
 		}
 

@@ -29,7 +29,7 @@ namespace Game.Tests
 			Assert.Equal(12345, GAME.PLAYER_MONEY);
 			GAME.PLAYER_MONEY = 777;
 			play.Run("tap GAME.SAVE_GAME_", "frames 500");
-			Assert.DoesNotContain("EXCEPTION", play.Output);
+			Assert.True(!play.Output.Contains("EXCEPTION"), play.Output.Substring(0, System.Math.Min(3000, play.Output.Length)));
 			Assert.Contains("PLAYER_MONEY = 777", play.Run("prefs"));
 		}
 
