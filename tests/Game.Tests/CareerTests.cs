@@ -214,6 +214,10 @@ namespace Game.Tests
 			Assert.Equal(500, PlayerPrefs.GetInt("HOUSE_ARENDA1"));
 			Assert.Contains("text=\"0 00\"", play.Run("show PHONE_TIME"));
 			Assert.Contains("REPORT_UI active", play.Run("show REPORT_UI"));
+			int earned = PlayerPrefs.GetInt("COMPANY_MONEY24");
+			Assert.True(earned >= 2000);
+			Assert.Equal(earned, PlayerPrefs.GetInt("COMPANY_MONEY_ALL"));
+			Assert.Equal(earned * 40 / 100 - 500, GAME.PLAYER_MONEY);
 		}
 
 		[Fact]
