@@ -611,7 +611,7 @@ public class BASE_SERVICE : MonoBehaviour {
 				CARGO_MODE.GRUZ_OTKUDA = "Bear mountain";
 			}
 			if (CURRENT_PLACE == 9) {
-				CARGO_MODE.GRUZ_OTKUDA = "Military base";
+				CARGO_MODE.GRUZ_OTKUDA = "Career";
 			}
 			if (CURRENT_PLACE == 10) {
 				CARGO_MODE.GRUZ_OTKUDA = "v. Stone";
@@ -638,7 +638,7 @@ public class BASE_SERVICE : MonoBehaviour {
 					CARGO_MODE.GRUZ_OTKUDA = "Bear mountain";
 				}
 				if (GAME.CURRENT_SECTOR == 5) {
-					CARGO_MODE.GRUZ_OTKUDA = "Military base";
+					CARGO_MODE.GRUZ_OTKUDA = "Career";
 				}
 				if (GAME.CURRENT_SECTOR == 9) {
 					CARGO_MODE.GRUZ_OTKUDA = "v. Stone";

@@ -669,12 +669,12 @@ public Image BRAKE_BUTTON;
             {
               Destroy(finish_all);
             }
-          // The flag picks the mafia or the regular failure screen. It is cleared here so the next
-          // job starts as non-mafia.
+          // The flag picks the mafia or the regular failure screen. It is cleared once the mafia
+          // screen has read it, so the next job starts as non-mafia.
           if(MAFIA_CARGO_)
           {
-           MAFIA_CARGO_ = false;
            CARGO_FALIED_UI_MAFIA.SetActive(true);
+           MAFIA_CARGO_ = false;
           }
           else
           {

@@ -270,6 +270,85 @@ namespace Player
 			Zone("WATER", new Vector3(800, 28, 900), new Vector3(40, 10, 40)).Add<WATER_CONTROL>();
 			Zone("HINT", new Vector3(100, 0, 100), new Vector3(10, 5, 10)).Add<HINT_>().HINT_TYPE_ = "CTO";
 			Services(canvas);
+			Cargo(canvas, events, truck);
+		}
+
+		/// <summary>The cargo base and its offers, the cargo itself, the delivery markers, the mafia and the passengers.</summary>
+		static void Cargo(GameObject canvas, GameObject events, GameObject truck)
+		{
+			var cargo = Obj("CARGO_MODE").Add<CARGO_MODE>();
+			cargo.PARENT = Obj("KUZOV_CARGO", truck).transform;
+			for (int c = 1; c <= 10; c++)
+			{
+				var list = new GameObject[8];
+				for (int i = 0; i < list.Length; i++)
+				{
+					list[i] = Prefab("CARGO" + c + "_" + i, "GRUZ");
+					list[i].Add<CARGO_CONTROL>();
+				}
+				typeof(CARGO_MODE).GetField(c == 1 ? "CARGOS" : "CARGOS" + c).SetValue(cargo, list);
+			}
+			cargo.MAFIA_CARGO = Prefab("MAFIA_CARGO", "GRUZ");
+			cargo.MAFIA_CARGO.Add<CARGO_CONTROL>();
+			cargo.FINISH = Prefab("FINISH", "FINISH_CARGO");
+			Zone("BASE_POS", Vector3.zero, new Vector3(10, 5, 10), cargo.FINISH).Add<CARGO_FINISH>();
+			cargo.FINISH_MAFIA = Prefab("FINISH_MAFIA", "FINISH_CARGO");
+			Zone("BASE_POS", Vector3.zero, new Vector3(10, 5, 10), cargo.FINISH_MAFIA).Add<CARGO_FINISH>();
+			Obj("CAR_MAFIA", cargo.FINISH_MAFIA);
+			cargo.CARGO_FALIED_UI = Obj("CARGO_FALIED_UI", canvas, false);
+			cargo.CARGO_FALIED_UI.Add<CARGO_FALIED>();
+			cargo.CARGO_FALIED_UI_MAFIA = Obj("CARGO_FALIED_UI_MAFIA", canvas, false);
+			cargo.CARGO_FALIED_UI_MAFIA.Add<CARGO_FALIED>().info = Obj("MAFIA_FALIED_INFO", cargo.CARGO_FALIED_UI_MAFIA).Add<UnityEngine.UI.Text>();
+
+			var station = Zone("BASE", new Vector3(1430, 29, 700), new Vector3(20, 6, 20)).Add<BASE_SERVICE>();
+			station.CUR_PLACE = 1;
+			station.ZAPRKAVKA_UI = Obj("BASE_UI", canvas, false);
+			station.CARGO_CATEGORY_LIST = new GameObject[10];
+			for (int c = 0; c < 10; c++) station.CARGO_CATEGORY_LIST[c] = Obj("CATEGORY" + (c + 1), station.ZAPRKAVKA_UI, false);
+			station.INFO_CATEGORY = Blanks<GameObject>(10, "INFO_CATEGORY");
+			foreach (var result in new[] { "CARGO_FINISH_UI", "CARGO_FINISH_UI_MAFIA" })
+			{
+				var panel = Obj(result, canvas, false);
+				typeof(BASE_SERVICE).GetField(result).SetValue(station, panel);
+				bool normal = result == "CARGO_FINISH_UI";
+				Obj(normal ? "CARGO_RESULT" : "CARGO_RESULT_MAFIA", panel).Add<CARGO_RESULT>().RATING = Blanks<GameObject>(5, normal ? "STAR" : "MAFIA_STAR");
+			}
+			var offers = station.ZAPRKAVKA_UI.Add<CARGO_MANAGER>();
+			offers.CARGO = cargo;
+			offers.CARGO_CATEGORY_LIST = station.CARGO_CATEGORY_LIST;
+			offers.OFFER = Prefab("OFFER", "ITEM");
+			offers.OFFER.Add<CARGO_MANAGER>();
+
+			// The mafia's zone, and its panel and prompt on the event canvas, with the mafia's own offer.
+			Zone("MAFIA", new Vector3(2000, 0, 2000), new Vector3(10, 5, 10)).Add<MAFIA_SERVICE>();
+			var mafia = events.Add<MAFIA_SERVICE_>();
+			mafia.MAFIA_UI = events.transform.Find("MAFIA_SERVICE").gameObject;
+			mafia.UI_STOP_ENGINE = events.transform.Find("ENGINE_STOP_MAFIA").gameObject;
+			var mafiaOffer = Obj("MAFIA_OFFER", mafia.MAFIA_UI).Add<CARGO_MANAGER>();
+			mafiaOffer.MAFIA = true;
+			mafiaOffer.CARGO = cargo;
+
+			// A waiting passenger, the road that spawns the drop-off, a red light, and the passenger panel.
+			var passengers = events.Add<PASSENGER_SERVICE>();
+			passengers.PASSENGER_UI = events.transform.Find("PASSENGER_SERVICE").gameObject;
+			passengers.UI_STOP_ENGINE = events.transform.Find("ENGINE_STOP_PASSENGER").gameObject;
+			passengers.COMPLETE_UI = Obj("PASSENGER_COMPLETE", canvas, false);
+			passengers.COMPLETE_UI.Add<PASSENGER_COMPLETE>();
+			var stop = Zone("PASSENGER_STOP", new Vector3(1500, 0, 200), new Vector3(8, 5, 8));
+			stop.tag = "PASSENGER";
+			stop.Add<PASSENGER_>();
+			Obj("PASSENGER_MAN", stop).Add<PASSENGER_CONTROL>().ID = 1;
+			var route = Zone("PASSENGER_ROUTE", new Vector3(1500, 0, 600), new Vector3(10, 5, 10)).Add<PASSENGER_PREFAB>();
+			route.POSITION = new Vector3(1500, 0, 1100);
+			route.PREFAB = Prefab("PASSENGER_DROP");
+			var drop = Zone("PASSENGER_DROP_ZONE", Vector3.zero, new Vector3(10, 5, 10), route.PREFAB).Add<PASSENGER_FINISH>();
+			drop.BASE = route.PREFAB;
+			Zone("RED_LIGHT", new Vector3(1500, 0, 800), new Vector3(10, 5, 2)).Add<red_light_check>();
+
+			// The trailer: its hitch zone and a blocked spot.
+			Zone("PRICEP_TRIGGER", new Vector3(0, 0, -4), new Vector3(1, 1, 1), truck);
+			Zone("PRICEP_ZONE", new Vector3(900, 0, 300), new Vector3(6, 4, 12)).Add<PRICEP_TRIGGER>().TANKER = true;
+			Zone("PRICEP_BLOCK", new Vector3(950, 0, 300), new Vector3(6, 4, 12)).Add<PRICEP_AI>().DESABLE = true;
 		}
 
 		/// <summary>The roadside services (each zone with its own prompt and panels) and the road events.</summary>

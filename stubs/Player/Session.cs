@@ -86,13 +86,13 @@ namespace Player
 		static RCC_CarControllerV3 Truck() =>
 			World.Objects.Select(o => o.GetComponent<RCC_CarControllerV3>()).FirstOrDefault(c => c != null && c.PlayerTruck) ?? throw new ArgumentException("no player truck");
 
-		/// <summary>A UI button: calls the public method on the scene's first active component of that class.</summary>
+		/// <summary>A UI button: calls the public method on the scene's first active component of that class (of the object named before a colon, if one is).</summary>
 		void Tap(string target, string arg)
 		{
-			int dot = target.LastIndexOf('.');
-			string cls = target.Substring(0, dot), method = target.Substring(dot + 1);
-			var c = World.Objects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<MonoBehaviour>())
-				.FirstOrDefault(m => m.GetType().Name == cls) ?? throw new ArgumentException("no active " + cls);
+			int dot = target.LastIndexOf('.'), colon = target.IndexOf(':');
+			string cls = target.Substring(colon + 1, dot - colon - 1), method = target.Substring(dot + 1);
+			var c = World.Objects.Where(o => o.activeInHierarchy && (colon < 0 || o.name == target.Substring(0, colon))).SelectMany(o => o.GetComponents<MonoBehaviour>())
+				.FirstOrDefault(m => m.GetType().Name == cls) ?? throw new ArgumentException("no active " + target.Substring(0, dot));
 			var m = c.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1))
 				?? throw new ArgumentException("no method " + target);
 			World.Call(c, method, arg == null ? new object[0] : new[] { Convert(arg, m.GetParameters()[0].ParameterType) });
