@@ -77,7 +77,7 @@ public class CARGO_MANAGER : MonoBehaviour {
 
 	/// <summary>
 	/// A job of this category: one of its cargos, a destination, a time, a weight and a fragility;
-	/// each bonus on one offer in four. The pay grows with the weight, the fragility and the bonuses.
+	/// each bonus on one offer in four. The pay, in hundreds, grows with the weight, the fragility and the bonuses.
 	/// Category 4 cargos 3, 5, 6 and 7 go in the tanker (body 3).
 	/// </summary>
 	void ROLL (int category) {
@@ -93,7 +93,7 @@ public class CARGO_MANAGER : MonoBehaviour {
 		BONUS_XRUPK = Random.Range (0, 4) == 1 ? 1 : 0;
 		XRUPKOST = BONUS_XRUPK == 1 ? Random.Range (10, 21) : Random.Range (2, 8);
 		KUZOV = (category == 4 & (ID == 3 | ID == 5 | ID == 6 | ID == 7)) ? 3 : 1;
-		MONEY = 2000 + MASSA * 300 + XRUPKOST * 50 + (BONUS_SPEED + BONUS_HEIGHT + BONUS_DANGER + BONUS_XRUPK) * 1000;
+		MONEY = 2000 + MASSA * 300 + XRUPKOST * 100 + (BONUS_SPEED + BONUS_HEIGHT + BONUS_DANGER + BONUS_XRUPK) * 1000;
 		if (MAFIA)
 			MONEY *= 2;
 		if (NAME_TEXT != null) NAME_TEXT.text = NAME;

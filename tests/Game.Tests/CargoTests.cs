@@ -132,7 +132,7 @@ namespace Game.Tests
 			int money = CARGO_MODE.MONEY;
 			Deliver(play);
 			Assert.True(Active(play, "CARGO_FINISH_UI_MAFIA"));
-			Assert.Equal(money + CARGO_MODE.TIME * 70, GAME.PLAYER_MONEY);
+			Assert.Equal(money + (CARGO_MODE.CARGO_BONUS_SPEED == 0 ? CARGO_MODE.TIME * 70 : 0), GAME.PLAYER_MONEY);
 			play.Run("tap BASE_SERVICE.EXIT_FINISH_CARGO");
 			Assert.Equal(5, GAME.RESPECT);
 			Assert.False(CARGO_MODE.MAFIA_CARGO_);
