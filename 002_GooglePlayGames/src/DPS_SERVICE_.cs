@@ -178,8 +178,8 @@ public class DPS_SERVICE_ : MonoBehaviour
         }
 
         // Ends a chase whose search bar has almost run out. Below 0.02 the bar is reset to 0 and
-        // hidden.
-        if (DPS_SEARCH_TIME < 0.02f & DPS_SEARCH_UI.activeInHierarchy == true)
+        // hidden. A chase that starts again sets the time to exactly 0, and is not ended here.
+        if (DPS_SEARCH_TIME > 0 & DPS_SEARCH_TIME < 0.02f & DPS_SEARCH_UI.activeInHierarchy == true)
         {
             DPS_PATRUL.CHASE = false;
             DPS_SEARCH_TIME = 0;

@@ -265,12 +265,61 @@ namespace Player
 			var radar = Zone("RADAR", new Vector3(500, 0, 900), new Vector3(10, 5, 10)).Add<RADAR_>();
 			radar.RADAR_SPEED = 60;
 			radar.SHTRAF_WINDOW = Obj("SHTRAF_WINDOW", canvas, false);
-			radar.SHTRAF_WINDOW.Add<SHTRAF>();
+			radar.SHTRAF_WINDOW.Add<SHTRAF>().YOU_SPEED = Obj("RADAR_YOU_SPEED", radar.SHTRAF_WINDOW).Add<UnityEngine.UI.Text>();
 			Zone("RADAR_ZONE", new Vector3(500, 0, 800), new Vector3(30, 5, 200)).Add<RADAR_DIST>().RADAR_SPEED = 60;
 			Zone("WATER", new Vector3(800, 28, 900), new Vector3(40, 10, 40)).Add<WATER_CONTROL>();
 			Zone("HINT", new Vector3(100, 0, 100), new Vector3(10, 5, 10)).Add<HINT_>().HINT_TYPE_ = "CTO";
 			Services(canvas);
 			Cargo(canvas, events, truck);
+			Police(canvas, events);
+		}
+
+		/// <summary>A police post and what makes it: its spawner, the roadblock, the stop dialog and the police screens.</summary>
+		static GameObject Post(string name, bool roadblock = false)
+		{
+			var post = Prefab(name, "DPS_");
+			post.Add<BoxCollider>().size = new Vector3(120, 20, 120);
+			var patrol = post.Add<DPS_PATRUL>();
+			patrol.CAR = Obj("POLICE_CAR", post);
+			patrol.CAR.transform.localPosition = new Vector3(0, 0, 10);
+			patrol.CAR.Add<RCC_CarControllerV3>().enabled = false;
+			patrol.CAR.Add<RCC_AICarController>().enabled = false;
+			patrol.MAN = Obj("POLICEMAN", post);
+			patrol.POINT = Zone("POINT", new Vector3(0, 0, -10), new Vector3(8, 5, 8), post);
+			patrol.POINT.Add<DPS_SERVICE>();
+			if (roadblock) post.Add<BLOCK_POST_DESTROYER>();
+			return post;
+		}
+
+		static void Police(GameObject canvas, GameObject events)
+		{
+			var spawner = Zone("DPS_SPAWN", new Vector3(600, 0, 300), new Vector3(20, 6, 20)).Add<DPS_PREFAB>();
+			spawner.IS_DPS = true;
+			spawner.x_check = true;
+			spawner.POSITION = new Vector3(600, 0, 500);
+			spawner.PREFAB = Post("DPS_POST");
+			var cars = Zone("CAR_SPAWN", new Vector3(650, 0, 300), new Vector3(20, 6, 20)).Add<DPS_PREFAB>();
+			cars.POSITION = new Vector3(650, 0, 500);
+			cars.PASSENGER_PREFAB = new GameObject[4];
+			for (int i = 0; i < 4; i++)
+			{
+				cars.PASSENGER_PREFAB[i] = Prefab("PASSENGER_CAR" + i, "PASSENGER");
+				cars.PASSENGER_PREFAB[i].Add<PASSENGER_>();
+			}
+
+			var police = events.Add<DPS_SERVICE_>();
+			police.DPS_UI = events.transform.Find("DPS_SERVICE").gameObject;
+			police.UI_STOP_ENGINE = events.transform.Find("ENGINE_STOP_DPS").gameObject;
+			police.BRIBE_UI = Obj("BRIBE_UI", police.DPS_UI, false);
+			police.BRIBE_UI.Add<BRIBE_UI_>();
+			police.DPS_PREFAB_BLOCKPOST = Post("BLOCKPOST", true);
+			events.transform.Find("DPS_FALIED").gameObject.Add<DPS_FALIED>();
+			events.transform.Find("PATRUL_SHTRAF").gameObject.Add<SHTRAF>().is_dps_shtraf = true;
+
+			var barrier = Obj("BARRIER");
+			barrier.transform.position = new Vector3(0, 0, 30);
+			barrier.Add<MeshRenderer>();
+			barrier.Add<CHECK_BARREIR>();
 		}
 
 		/// <summary>The cargo base and its offers, the cargo itself, the delivery markers, the mafia and the passengers.</summary>

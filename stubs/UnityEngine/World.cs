@@ -71,7 +71,7 @@ namespace UnityEngine
 
 		internal static void Awaken(Component c)
 		{
-			if (c is not MonoBehaviour m || m.awoken) return;
+			if (c is not MonoBehaviour m || m.awoken || !m.gameObject.activeInHierarchy) return;
 			m.awoken = true;
 			Call(m, "Awake");
 			if (m.enabled && !m.destroyed && m.gameObject.activeInHierarchy) Call(m, "OnEnable");
@@ -157,9 +157,33 @@ namespace UnityEngine
 			}
 			Coroutines.RemoveAll(c => c.done);
 			CallAll("LateUpdate");
+			Visibility();
 			foreach (var d in pendingDestroys.ToList())
 				if (d.time <= Time.time) { pendingDestroys.Remove(d); DestroyNow(d.target); }
 			LoadPending();
+		}
+
+		static readonly HashSet<Renderer> visible = new HashSet<Renderer>();
+
+		/// <summary>OnBecameVisible/OnBecameInvisible: a renderer is seen while its object stands in the main camera's view.</summary>
+		static void Visibility()
+		{
+			var camera = Camera.main;
+			foreach (var o in Objects.ToList())
+			{
+				var r = o.components.OfType<Renderer>().FirstOrDefault();
+				if (r == null || o.destroyed) continue;
+				bool seen = false;
+				if (camera != null && o.activeInHierarchy && r.enabled)
+				{
+					Vector3 v = Quaternion.Inverse(camera.transform.rotation) * (o.transform.position - camera.transform.position);
+					float tan = Mathf.Sin(camera.fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(camera.fieldOfView * Mathf.Deg2Rad / 2);
+					seen = v.z > camera.nearClipPlane && v.z < camera.farClipPlane && Math.Abs(v.y) <= v.z * tan && Math.Abs(v.x) <= v.z * tan * Screen.width / Screen.height;
+				}
+				if (seen == visible.Contains(r)) continue;
+				if (seen) visible.Add(r); else visible.Remove(r);
+				foreach (var m in o.components.OfType<MonoBehaviour>().ToList()) Call(m, seen ? "OnBecameVisible" : "OnBecameInvisible");
+			}
 		}
 
 		internal static void Destroy(Object o, float t)
@@ -296,6 +320,7 @@ namespace UnityEngine
 				Coroutines.Clear();
 				pendingDestroys.Clear();
 				pendingLoads.Clear();
+				visible.Clear();
 				AdditiveScenes.Clear();
 				LoadedScene = name;
 			}

@@ -276,7 +276,7 @@ namespace Game.Tests
 			play.Run("drive 95", "frames 1", "stay Colliders RADAR", "stay Colliders RADAR");
 			Assert.Contains("SHTRAF_WINDOW active", play.Run("show SHTRAF_WINDOW"));
 			Assert.Equal(400, GAME.PLAYER_MONEY);
-			Assert.Contains("text=\"95 Km/h\"", play.Run("show YOU_SPEED"));
+			Assert.Contains("text=\"95 Km/h\"", play.Run("show RADAR_YOU_SPEED"));
 			play.Run("move ZIL130_MAIN 500 0 790");
 			for (int i = 0; i < 20; i++) play.Run("stay Colliders RADAR_ZONE", "frames 1");
 			Assert.Contains("RADAR_LIGHT active", play.Run("show RADAR_LIGHT"));
