@@ -187,6 +187,8 @@ public class RACING_MANAGMENT : MonoBehaviour
             {
                 SEASON_1.SetActive(true);
                 SEASON_1_LEVELS[ID].SetActive(true);
+                // The race is run over every checkpoint of the level, the finish included.
+                CHECKPOINT_ALL = SEASON_1_LEVELS[ID].GetComponentsInChildren<CHECKPOINT_>().Length;
             }
         }
 

@@ -18,6 +18,10 @@ namespace Player
 			{
 				case "MENU": Menu(); break;
 				case "CARRER": Carrer(); break;
+				case "PARKING": Parking(); break;
+				case "RACING": Racing(); break;
+				case "RALLY": Rally(); break;
+				case "TRAFFIC": Traffic(); break;
 				default:
 					// A sector of the career world: its own objects stand in one root.
 					if (name.StartsWith("MAP_")) Obj("[" + name + "]");
@@ -138,6 +142,89 @@ namespace Player
 
 		static void Set(object target, string field, object value) => target.GetType().GetField(field)?.SetValue(target, value);
 
+		/// <summary>A level's truck (the follow camera rides on it) and its sky.</summary>
+		static GameObject LevelTruck()
+		{
+			var truck = Obj("ZIL130_MAIN");
+			truck.Add<RCC_CarControllerV3>().PlayerTruck = true;
+			truck.Add<Rigidbody>();
+			Zone("Colliders", Vector3.zero, new Vector3(2.5f, 3f, 7f), truck).tag = "Player";
+			Zone("COLLIDER_PLAYER2", Vector3.zero, new Vector3(2.5f, 3f, 7f), truck).tag = "Player2";
+			MainCamera(parent: truck).transform.localPosition = new Vector3(0, 3, -8);
+			var sky = Share(Obj("SKY"), "SKY");
+			sky.Add<TOD_Sky>();
+			sky.Add<TOD_Weather>();
+			return truck;
+		}
+
+		static void Parking()
+		{
+			var truck = LevelTruck();
+			Zone("PRICEP_TRIGGER", new Vector3(0, 0, -4), new Vector3(1, 1, 1), truck);
+			Obj("PARING_MANAGER").Add<PARING_MANAGER>();
+			Zone("PARKING_FINISH", new Vector3(0, 0, 120), new Vector3(6, 5, 12)).Add<PARKING_FINISH>();
+			Obj("AI_ZIL").Add<NIGHTMODE_AIZIL>();
+		}
+
+		/// <summary>A level's checkpoints along z, the last of them the finish line.</summary>
+		static void Checkpoints(GameObject level, int count)
+		{
+			for (int i = 0; i < count; i++)
+				Zone("CHECKPOINT" + i, new Vector3(0, 0, 200 * (i + 1)), new Vector3(20, 6, 2), level).Add<CHECKPOINT_>().FINISH = i == count - 1;
+		}
+
+		static void Racing()
+		{
+			var truck = LevelTruck();
+			var race = Obj("RACING_MANAGMENT").Add<RACING_MANAGMENT>();
+			race.ZIL130 = truck;
+			race.RACING_MUSIC = Blanks<AudioClip>(2, "RACING_MUSIC");
+			race.RAIN_WHEEL = Blanks<GameObject>(4, "RAIN_WHEEL");
+			race.SEASON_1 = Obj("SEASON_1", active: false);
+			race.SEASON_1_LEVELS = new GameObject[21];
+			for (int id = 0; id < 21; id++)
+			{
+				race.SEASON_1_LEVELS[id] = Obj("RACING_LEVEL" + id, race.SEASON_1, false);
+				Checkpoints(race.SEASON_1_LEVELS[id], 3);
+			}
+			race.PAUSE_UI = Obj("PAUSE_UI", active: false);
+			race.PAUSE_MAIN = Obj("PAUSE_MAIN", race.PAUSE_UI);
+			for (int i = 1; i <= 3; i++) Obj("Colliders" + i + "_AI", Obj("AI_ZIL" + i)).Add<BoxCollider>();
+		}
+
+		static void Rally()
+		{
+			LevelTruck();
+			Obj("RALLY_MANAGMENT").Add<RALLY_MANAGMENT>();
+			Checkpoints(Obj("RALLY_TRACK"), 1);
+		}
+
+		/// <summary>A piece of the endless road along x: its end, the trigger that adds the next piece, a checkpoint that counts, one that adds time (or fuel), and a car to overtake.</summary>
+		static GameObject RoadPiece(string name, float x, bool fuel = false)
+		{
+			var piece = Obj(name);
+			piece.transform.position = new Vector3(x, 0, 0);
+			var road = Zone("NEW_ROAD", new Vector3(50, 0, 0), new Vector3(4, 10, 30), piece).Add<NEW_ROAD>();
+			road.END = Obj("END", piece).transform;
+			road.END.localPosition = new Vector3(263.5f, 0, 0);
+			Zone("CHECKPOINT", new Vector3(100, 0, 0), new Vector3(4, 10, 30), piece).Add<TRAFFIC_CHECKPOINT1>();
+			Zone("TIME_CHECKPOINT", new Vector3(150, 0, 0), new Vector3(4, 10, 30), piece).Add<TRAFFIC_CHECKPOINT>().IS_BENZ = fuel;
+			var car = Obj("TRAFFIC_CAR", piece);
+			car.transform.localPosition = new Vector3(200, 0, 3);
+			car.Add<TRAFFIC_LEFTRIGHT>();
+			car.Add<RAIN_TRAFFIC_AI>();
+			return piece;
+		}
+
+		static void Traffic()
+		{
+			LevelTruck();
+			var traffic = Obj("TRAFFIC_MANAGMENT").Add<TRAFFIC_MANAGMENT>();
+			traffic.ROAD = RoadPiece("ROAD_START", 0);
+			foreach (var template in new[] { "STANDART", "INDUSTRIAL", "TUNEL", "FIELD", "CITY", "VILLAGE", "BENZIN" })
+				RoadPiece("[PREFAB_" + template + "]", -10000, template == "BENZIN");
+		}
+
 		static GameObject Zone(string name, Vector3 position, Vector3 size, GameObject parent = null, bool active = true)
 		{
 			var zone = Obj(name, parent, active);
@@ -189,6 +276,11 @@ namespace Player
 			foreach (var panel in new[] { "DPS_FALIED", "PATRUL_SHTRAF", "PASSENGER_SERVICE", "MAFIA_SERVICE", "ENGINE_STOP_PASSENGER", "ENGINE_STOP_MAFIA", "ENGINE_STOP_DPS", "DPS_SERVICE" })
 				Obj(panel, events, false);
 			Obj("cont", Obj("cont", Obj("DPS_CHASE", events, false)));
+			var countdown = Obj("RACING_", events, false);
+			foreach (var n in new[] { "3", "2", "1" }) Obj(n, countdown, false);
+			Obj("RACIA", Obj("UI_BUTTONS", canvas));
+			var position = Obj("RACING_POSITION", ui, false);
+			foreach (var n in new[] { "Text (1)", "Text (2)", "BENZ_POLOSA (1)" }) Obj(n, position);
 
 			game.BLUR = camera.Add<UnityStandardAssets.ImageEffects.BlurOptimized>();
 			game.cc_saturation = camera.Add<CC_HueSaturationValue>();
@@ -212,6 +304,15 @@ namespace Player
 				control.BONUS_MONEY = 1000 + 250 * n;
 				control.BONUS_XP = 0.05f;
 				if (n == 1) Obj("FEAR", mission).Add<FEAR_UI>();
+				else if (n == 2)
+				{
+					var race = mission.Add<RACING_COMTROL>();
+					race.x = 300; race.z = 1000;
+					race.CHECKPOINT_ALL = 2;
+					race.AI_ZIL = new GameObject[2];
+					for (int i = 0; i < 2; i++) (race.AI_ZIL[i] = Obj("STREET_RACER" + i, mission)).Add<RCC_AICarController_RACING>();
+					for (int i = 0; i < 2; i++) Zone("RACE_POINT" + i, new Vector3(300, 0, 1100 + 100 * i), new Vector3(20, 6, 2), mission).Add<CHECKPOINT_>().NOTCARRER = true;
+				}
 				else if (n == 18)
 				{
 					control.NEED_PHOTO_CEHCKPOINTS = 3;

@@ -70,6 +70,8 @@ namespace UnityEngine
 		public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed)
 			?? (Blank && type.Assembly == typeof(GameObject).Assembly && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract ? AddComponent(type) : null);
 		public T[] GetComponents<T>() => components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
+		/// <summary>Its own and its active children's components.</summary>
+		public T[] GetComponentsInChildren<T>() => GetComponents<T>().Concat(transform.children.Where(c => c.gameObject.activeSelf).SelectMany(c => c.gameObject.GetComponentsInChildren<T>())).ToArray();
 		public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type type)
 		{
