@@ -46,11 +46,11 @@ namespace GooglePlayGames
 namespace GooglePlayGames.BasicApi
 {
 	public class PlayGamesClientConfiguration { }
-	public enum CommonStatusCodes { Success = 0, SignInRequired = 4, NetworkError = 7, InternalError = 8 }
-	public enum ResponseStatus { Success = 1, InternalError = -2, NotAuthorized = -3 }
+	public enum CommonStatusCodes { }
+	public enum ResponseStatus { }
 	public class PlayerStats { }
 }
-namespace GooglePlayGames.BasicApi.Events { public interface IEvent { string Id { get; } } }
+namespace GooglePlayGames.BasicApi.Events { public interface IEvent { } }
 namespace GooglePlayGames.BasicApi.Multiplayer { public class Invitation { } public class TurnBasedMatch { } }
 namespace GooglePlayGames.BasicApi.Nearby { public struct EndpointDetails { } }
 namespace Com.Google.Android.Gms.Common.Api

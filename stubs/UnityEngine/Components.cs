@@ -11,19 +11,20 @@ namespace UnityEngine
 	{
 		public float farClipPlane = 1000f, nearClipPlane = 0.3f, fieldOfView = 60f;
 		public int cullingMask = -1;
+		internal float HalfViewTan => (float)Math.Tan(fieldOfView * Math.PI / 360);
 		/// <summary>The first active object tagged MainCamera.</summary>
 		public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 		/// <summary>A ray from the camera through the screen point: the screen's middle looks along the camera's forward.</summary>
 		public Ray ScreenPointToRay(Vector3 p)
 		{
-			float tan = Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2);
+			float tan = HalfViewTan;
 			float x = (p.x / Screen.width * 2 - 1) * tan * Screen.width / Screen.height, y = (p.y / Screen.height * 2 - 1) * tan;
 			return new Ray(transform.position, transform.rotation * new Vector3(x, y, 1));
 		}
 	}
 
 	public class Flare : Object { }
-	public class Light : Behaviour { public Flare flare; public float intensity = 1f; public Color color = Color.white; }
+	public class Light : Behaviour { public Flare flare; }
 	public class FlareLayer : Behaviour { }
 	public class GUILayer : Behaviour { }
 
@@ -31,19 +32,14 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f, pitch = 1f, time;
-		public bool loop, mute;
+		public float volume = 1f, time;
 		public bool isPlaying { get; private set; }
 		public void Play() => isPlaying = clip != null;
-		public void Stop() => isPlaying = false;
-		public void Pause() => isPlaying = false;
-		public void PlayOneShot(AudioClip c) { }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
 	}
 	public static class AudioListener { public static float volume = 1f; }
 
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class Sprite : Object { }
 	public class Material : Object
 	{
@@ -52,27 +48,19 @@ namespace UnityEngine
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		public void SetColor(string n, Color c) => values[n] = c;
 		public void SetTexture(string n, Texture t) => values[n] = t;
-		public void SetFloat(string n, float f) => values[n] = f;
 	}
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material material = new Material(), sharedMaterial;
+		public Material material = new Material();
 	}
 	public class MeshRenderer : Renderer { }
 	public class SpriteRenderer : Renderer { public Sprite sprite; public Color color = Color.white; }
 
-	public class ParticleSystem : Component { public Color startColor = Color.white; public void Play() { } public void Stop() { } }
+	public class ParticleSystem : Component { public Color startColor = Color.white; }
 	public class ParticleEmitter : Component { public bool emit; }
 
-	public class Animator : Behaviour
-	{
-		readonly Dictionary<string, object> values = new Dictionary<string, object>();
-		public float speed = 1f;
-		public void SetFloat(string n, float f) => values[n] = f;
-		public void SetBool(string n, bool b) => values[n] = b;
-		public void SetTrigger(string n) => values[n] = true;
-	}
+	public class Animator : Behaviour { }
 	public class AnimationClip : Object { }
 	public class Animation : Behaviour
 	{
@@ -80,12 +68,11 @@ namespace UnityEngine
 		public bool isPlaying { get; private set; }
 		public AnimationClip GetClip(string n) => clip;
 		public bool Play() => isPlaying = clip != null;
-		public bool Play(string n) => isPlaying = true;
 	}
 
 	public class Terrain : Behaviour
 	{
-		public float basemapDistance = 1000f, heightmapPixelError = 5f, detailObjectDistance = 80f, treeDistance = 5000f;
+		public float basemapDistance = 1000f, heightmapPixelError = 5f;
 		public static Terrain activeTerrain => Object.FindActive<Terrain>();
 	}
 
@@ -93,9 +80,7 @@ namespace UnityEngine
 	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
 	public class Rigidbody : Component
 	{
-		public float mass = 1f, drag, angularDrag = 0.05f;
-		public bool isKinematic, useGravity = true;
-		public Vector3 velocity, angularVelocity;
+		public float mass = 1f;
 		public RigidbodyConstraints constraints;
 		public RigidbodyInterpolation interpolation;
 		/// <summary>No simulation: nothing moves.</summary>
@@ -108,7 +93,6 @@ namespace UnityEngine
 		public Vector3 center;
 		/// <summary>The size of the box the collider fills, before the object's scale.</summary>
 		public Vector3 size = Vector3.one;
-		public Rigidbody attachedRigidbody => GetComponent<Rigidbody>();
 		internal bool Hit(Vector3 origin, Vector3 dir, out float distance)
 		{
 			// Slab test against the collider's box, in the object's own space.
@@ -130,9 +114,8 @@ namespace UnityEngine
 		}
 	}
 	public class BoxCollider : Collider { }
-	public class MeshCollider : Collider { }
 
-	public class Collision { public Collider collider; public GameObject gameObject => collider.gameObject; public Transform transform => collider.transform; }
+	public class Collision { public Collider collider; }
 
 	public struct Ray
 	{
@@ -143,14 +126,11 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public float distance;
-		public Transform transform => collider?.transform;
 	}
 	public struct LayerMask
 	{
 		public int value;
 		public static implicit operator int(LayerMask m) => m.value;
-		public static implicit operator LayerMask(int v) => new LayerMask { value = v };
 	}
 
 	public static class Physics
@@ -161,7 +141,7 @@ namespace UnityEngine
 		public static Collider[] OverlapSphere(Vector3 position, float radius) => Colliders.Where(c =>
 		{
 			Vector3 local = c.transform.InverseTransformPoint(position) - c.center, h = c.size / 2;
-			var nearest = new Vector3(Mathf.Clamp(local.x, -h.x, h.x), Mathf.Clamp(local.y, -h.y, h.y), Mathf.Clamp(local.z, -h.z, h.z));
+			var nearest = new Vector3(Math.Clamp(local.x, -h.x, h.x), Math.Clamp(local.y, -h.y, h.y), Math.Clamp(local.z, -h.z, h.z));
 			return Vector3.Distance(c.transform.TransformPoint(nearest + c.center), position) <= radius;
 		}).ToArray();
 
@@ -174,7 +154,7 @@ namespace UnityEngine
 				if (c.Hit(ray.origin, ray.direction, out float d) && d <= best)
 				{
 					best = d;
-					hit = new RaycastHit { collider = c, distance = d, point = ray.origin + ray.direction * d };
+					hit = new RaycastHit { collider = c, point = ray.origin + ray.direction * d };
 				}
 			return hit.collider != null;
 		}

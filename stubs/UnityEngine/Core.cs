@@ -41,7 +41,6 @@ namespace UnityEngine
 		/// <summary>A scene object whose built-in parts the scene table does not list: asked for one (a Text, an Image, a sound...), it has it.</summary>
 		public bool Blank;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -56,7 +55,6 @@ namespace UnityEngine
 		public Transform transform => (Transform)components[0];
 		public bool activeSelf => activeSelf_;
 		public bool activeInHierarchy => activeSelf_ && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-		public bool active { get => activeInHierarchy; set => SetActive(value); }
 
 		public void SetActive(bool value)
 		{
@@ -84,7 +82,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string path) => World.Find(path);
 		public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
 		public static GameObject[] FindGameObjectsWithTag(string tag) => World.Objects.Where(o => !o.destroyed && o.tag == tag && o.activeInHierarchy).ToArray();
 	}
 
@@ -98,7 +95,6 @@ namespace UnityEngine
 		public T GetComponent<T>() => gameObject_.GetComponent<T>();
 		public Component GetComponent(Type type) => gameObject_.GetComponent(type);
 		public T[] GetComponents<T>() => gameObject_.GetComponents<T>();
-		public bool CompareTag(string t) => gameObject_.tag == t;
 		public override string ToString() => gameObject_ == null ? GetType().Name : gameObject_.name + " (" + GetType().Name + ")";
 	}
 
@@ -116,7 +112,6 @@ namespace UnityEngine
 					World.Call(m, value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled => enabled_ && gameObject.activeInHierarchy;
 	}
 
 	public class Coroutine
@@ -133,8 +128,6 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 		public Coroutine StartCoroutine(IEnumerator routine) => World.StartCoroutine(this, routine);
-		public void StopAllCoroutines() => World.Coroutines.ForEach(c => { if (c.owner == this) c.done = true; });
-		public static void print(object message) => Debug.Log(message);
 	}
 
 	public class Transform : Component, IEnumerable
@@ -149,7 +142,6 @@ namespace UnityEngine
 		public int childCount => children.Count;
 		public Transform GetChild(int i) => children[i];
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
-		public Transform root => parent_ == null ? this : parent_.root;
 
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
@@ -175,10 +167,7 @@ namespace UnityEngine
 			set => localRotation = parent_ == null ? value : Quaternion.Inverse(parent_.rotation) * value;
 		}
 		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
-		public Vector3 forward { get => rotation * Vector3.forward; set => rotation = Quaternion.LookRotation(value); }
-		public Vector3 right => rotation * Vector3.right;
-		public Vector3 up => rotation * Vector3.up;
+		public Vector3 forward => rotation * Vector3.forward;
 
 		public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
 		public Vector3 InverseTransformPoint(Vector3 p)
@@ -186,14 +175,7 @@ namespace UnityEngine
 			Vector3 s = lossyScale, l = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(s.x == 0 ? 0 : l.x / s.x, s.y == 0 ? 0 : l.y / s.y, s.z == 0 ? 0 : l.z / s.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) => rotation * d;
 		public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-		public void Translate(Vector3 d) => position += rotation * d;
-		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-		public void Rotate(Vector3 e) => localRotation = localRotation * Quaternion.Euler(e);
-		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-		public void LookAt(Transform t) => LookAt(t.position);
-		public void LookAt(Vector3 p) { if (p != position) rotation = Quaternion.LookRotation(p - position); }
 		public Transform Find(string path) => World.FindChild(this, path);
 	}
 

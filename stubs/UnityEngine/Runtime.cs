@@ -13,11 +13,9 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 		public static float deltaTime => 0.02f * timeScale;
 		public static float unscaledDeltaTime => 0.02f;
-		public static float fixedDeltaTime = 0.02f;
 		public static float time { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
 		public static int frameCount { get; private set; }
-		internal static void Advance() { frameCount++; time += deltaTime; realtimeSinceStartup += unscaledDeltaTime; }
+		internal static void Advance() { frameCount++; time += deltaTime; }
 	}
 
 	public sealed class WaitForSeconds { internal readonly float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
@@ -60,8 +58,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue = 0) => Values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
 		public static float GetFloat(string key, float defaultValue = 0f) => Values.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
-		public static bool HasKey(string key) => Values.ContainsKey(key);
-		public static void DeleteKey(string key) => Values.Remove(key);
 		public static void DeleteAll() => Values.Clear();
 		public static IEnumerable<KeyValuePair<string, object>> All => Values.OrderBy(kv => kv.Key, StringComparer.Ordinal);
 	}
@@ -80,7 +76,6 @@ namespace UnityEngine
 		public static string LastOpenedURL;
 
 		public static int loadedLevel => Array.IndexOf(World.SceneNames, World.LoadedScene);
-		public static string loadedLevelName => World.LoadedScene;
 		public static void LoadLevel(string name) => World.QueueLoad(name, false, false);
 		public static void LoadLevel(int index) => World.QueueLoad(World.SceneNames[index], false, false);
 		public static void Quit() { QuitRequested = true; Debug.Log("Application.Quit"); }
@@ -92,13 +87,11 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 1280, height = 720;
-		public static bool fullScreen = true;
 		public static int sleepTimeout;
 		/// <summary>A size of 0 or less is not a screen size, and is ignored.</summary>
 		public static void SetResolution(int w, int h, bool full)
 		{
 			if (w > 0 && h > 0) { width = w; height = h; }
-			fullScreen = full;
 		}
 	}
 
@@ -112,10 +105,9 @@ namespace UnityEngine
 		public static AnisotropicFiltering anisotropicFiltering;
 		public static int level;
 		public static void SetQualityLevel(int index) => level = index;
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = index;
 	}
 
-	public enum KeyCode { None, Escape }
+	public enum KeyCode { Escape }
 
 	/// <summary>Input: what the player delivers this frame; no device.</summary>
 	public static class Input
@@ -135,8 +127,6 @@ namespace UnityEngine
 	{
 		public static Action<string> Output = s => { };
 		public static void Log(object message) => Output(Convert.ToString(message, CultureInfo.InvariantCulture));
-		public static void LogWarning(object message) => Log(message);
-		public static void LogError(object message) => Log(message);
 	}
 
 	public static class Resources

@@ -177,7 +177,7 @@ namespace UnityEngine
 				if (camera != null && o.activeInHierarchy && r.enabled)
 				{
 					Vector3 v = Quaternion.Inverse(camera.transform.rotation) * (o.transform.position - camera.transform.position);
-					float tan = Mathf.Sin(camera.fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(camera.fieldOfView * Mathf.Deg2Rad / 2);
+					float tan = camera.HalfViewTan;
 					seen = v.z > camera.nearClipPlane && v.z < camera.farClipPlane && Math.Abs(v.y) <= v.z * tan && Math.Abs(v.x) <= v.z * tan * Screen.width / Screen.height;
 				}
 				if (seen == visible.Contains(r)) continue;
