@@ -334,9 +334,9 @@ namespace Player
 			Obj("POINT_POS", map.PREFAB_POINT);
 
 			// The sectors of the world, each streaming its map scene.
-			for (int i = 1; i <= 2; i++)
+			for (int i = 1; i <= 4; i++)
 			{
-				var sector = Zone("SECTOR_" + i, new Vector3(1000 * i, 0, 1000), new Vector3(900, 200, 900)).Add<SECTOR_SYSTEMS>();
+				var sector = Zone("SECTOR_" + i, new Vector3(1000 * i, 0, 3000), new Vector3(900, 200, 900)).Add<SECTOR_SYSTEMS>();
 				sector.MAP_NAME = "MAP_" + i;
 				sector.current_sector = i;
 				sector.dynamic_loading = true;

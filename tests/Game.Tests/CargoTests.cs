@@ -7,13 +7,11 @@ namespace Game.Tests
 	{
 		static Play Career(params string[] prefs) => new Play("CARRER", prefs);
 
-		static bool Active(Play play, string name) => play.Run("show " + name).Contains(name + " active");
-
 		/// <summary>Takes an offer of the category at the base, as the player does.</summary>
 		static void TakeCargo(Play play, int category)
 		{
 			play.Run("frames 1", "stay Colliders BASE", "tap BASE_SERVICE.STOP_ENGINE");
-			if (Active(play, "FIRTS_GRUZ_UI")) play.Run("tap BASE_SERVICE.ACCEPT");
+			if (play.Active("FIRTS_GRUZ_UI")) play.Run("tap BASE_SERVICE.ACCEPT");
 			play.Run("frames 1", "tap OFFER_" + category + "_0:CARGO_MANAGER.SELECT", "tap BASE_SERVICE.PICKUP_GRUZ", "frames 2");
 		}
 
@@ -29,7 +27,7 @@ namespace Game.Tests
 		{
 			var play = Career("int\tZADANIE_0\t1", "int\tZADANIE_1\t1", "int\tORDERS\t4");
 			play.Run("frames 1", "stay Colliders BASE", "tap BASE_SERVICE.STOP_ENGINE");
-			Assert.True(Active(play, "FIRTS_GRUZ_UI"));
+			Assert.True(play.Active("FIRTS_GRUZ_UI"));
 			play.Run("tap BASE_SERVICE.ACCEPT", "frames 1");
 			Assert.Equal(1, PlayerPrefs.GetInt("FIRST_GRUZ"));
 			Assert.Equal(30, GameObject.FindGameObjectsWithTag("ITEM").Length);
@@ -48,9 +46,9 @@ namespace Game.Tests
 			int time = CARGO_MODE.TIME;
 			play.Run("frames 5000");
 			Assert.Equal(time - 1, CARGO_MODE.TIME);
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 			play.Run("stay Colliders BASE");
-			Assert.False(Active(play, "FIRTS_GRUZ_UI"));
+			Assert.False(play.Active("FIRTS_GRUZ_UI"));
 		}
 
 		[Fact]
@@ -60,16 +58,16 @@ namespace Game.Tests
 			TakeCargo(play, 1);
 			int money = CARGO_MODE.MONEY;
 			Deliver(play);
-			Assert.True(Active(play, "CARGO_FINISH_UI"));
+			Assert.True(play.Active("CARGO_FINISH_UI"));
 			Assert.Equal(0, GAME.CARGO_MODE);
 			Assert.Empty(GameObject.FindGameObjectsWithTag("FINISH_CARGO"));
 			Assert.True(GAME.PLAYER_MONEY >= money);
 			Assert.True(GAME.PLAYER_XP > 0);
-			Assert.True(Active(play, "STAR4"));
+			Assert.True(play.Active("STAR4"));
 			Assert.Contains("successfully delivered", play.Run("show INFO_REYS"));
 			play.Run("tap BASE_SERVICE.EXIT_FINISH_CARGO", "frames 1");
 			Assert.Equal(3, PlayerPrefs.GetInt("CARGO_ALL"));
-			Assert.False(Active(play, "CARGO_FINISH_UI"));
+			Assert.False(play.Active("CARGO_FINISH_UI"));
 			Assert.True(GAME.SAVE_GAME);
 			play.Run("stay Colliders BASE", "tap BASE_SERVICE.STOP_ENGINE", "frames 1");
 			Assert.Equal(30, GameObject.FindGameObjectsWithTag("ITEM").Length);
@@ -82,7 +80,7 @@ namespace Game.Tests
 			TakeCargo(play, 2);
 			CARGO_MODE.TIME = -3;
 			Deliver(play);
-			Assert.True(Active(play, "SHTRAF_TIME_OBJ"));
+			Assert.True(play.Active("SHTRAF_TIME_OBJ"));
 			Assert.Equal(CARGO_MODE.MONEY + CARGO_MODE.TIME * (CARGO_MODE.CARGO_BONUS_SPEED == 1 ? 500 : 100), GAME.PLAYER_MONEY);
 			play.Run("tap BASE_SERVICE.EXIT_FINISH_CARGO");
 			GAME.PLAYER_MONEY = 0;
@@ -91,8 +89,8 @@ namespace Game.Tests
 			CARGO_MODE.TIME = 0;
 			Deliver(play);
 			Assert.Equal(CARGO_MODE.MONEY / 100 * 50, GAME.PLAYER_MONEY);
-			Assert.True(Active(play, "STAR1"));
-			Assert.False(Active(play, "STAR2"));
+			Assert.True(play.Active("STAR1"));
+			Assert.False(play.Active("STAR2"));
 		}
 
 		[Fact]
@@ -103,14 +101,14 @@ namespace Game.Tests
 			DAMAGE_SYSTEM.TURNTRUCK = 2;
 			play.Run("frames 200");
 			DAMAGE_SYSTEM.TURNTRUCK = 0;
-			Assert.True(Active(play, "CARGO_FALIED_UI"));
+			Assert.True(play.Active("CARGO_FALIED_UI"));
 			Assert.Equal(10000 - CARGO_MODE.MONEY / 2, GAME.PLAYER_MONEY);
 			Assert.Equal(0, GAME.CARGO_MODE);
 			Assert.Empty(GameObject.FindGameObjectsWithTag("GRUZ"));
 			Assert.Null(play.Find("BASE_POS"));
 			play.Run("tap CARGO_MODE.CLOSE_FALIED_UI");
 			Assert.Equal(1.1f, Time.timeScale);
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]
@@ -118,12 +116,12 @@ namespace Game.Tests
 		{
 			var play = Career("int\tZADANIE_0\t1", "int\tPLAYER_MONEY\t0", "int\tRESPECT\t3");
 			play.Run("frames 1", "stay Colliders MAFIA");
-			Assert.True(Active(play, "ENGINE_STOP_MAFIA"));
+			Assert.True(play.Active("ENGINE_STOP_MAFIA"));
 			play.Run("tap MAFIA_SERVICE_.STOP_ENGINE");
-			Assert.True(Active(play, "MAFIA_SERVICE"));
+			Assert.True(play.Active("MAFIA_SERVICE"));
 			play.Run("tap MAFIA_SERVICE_.OTMENA");
-			Assert.False(Active(play, "MAFIA_SERVICE"));
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.False(play.Active("MAFIA_SERVICE"));
+			Assert.True(play.Active("ENGINE_RUN"));
 			play.Run("tap MAFIA_SERVICE_.STOP_ENGINE", "tap CARGO_MANAGER.SELECT", "tap BASE_SERVICE.PICKUP_GRUZ_MAFIA_", "frames 150");
 			Assert.True(CARGO_MODE.MAFIA_CARGO_);
 			Assert.Equal(11, CARGO_MODE.CARGO_CATERGORY);
@@ -131,7 +129,7 @@ namespace Game.Tests
 			Assert.NotNull(play.Find("CAR_MAFIA"));
 			int money = CARGO_MODE.MONEY;
 			Deliver(play);
-			Assert.True(Active(play, "CARGO_FINISH_UI_MAFIA"));
+			Assert.True(play.Active("CARGO_FINISH_UI_MAFIA"));
 			Assert.Equal(money + (CARGO_MODE.CARGO_BONUS_SPEED == 0 ? CARGO_MODE.TIME * 70 : 0), GAME.PLAYER_MONEY);
 			play.Run("tap BASE_SERVICE.EXIT_FINISH_CARGO");
 			Assert.Equal(5, GAME.RESPECT);
@@ -145,7 +143,7 @@ namespace Game.Tests
 			play.Run("frames 1", "stay Colliders MAFIA", "tap MAFIA_SERVICE_.STOP_ENGINE", "tap CARGO_MANAGER.SELECT", "tap BASE_SERVICE.PICKUP_GRUZ_MAFIA_", "frames 2");
 			CARGO_MODE.CARGO_PERCENT = 0;
 			play.Run("frames 200");
-			Assert.True(Active(play, "CARGO_FALIED_UI_MAFIA"));
+			Assert.True(play.Active("CARGO_FALIED_UI_MAFIA"));
 			Assert.Contains("Ты потерял", play.Run("show MAFIA_FALIED_INFO"));
 		}
 
@@ -154,7 +152,7 @@ namespace Game.Tests
 		{
 			var play = Career("int\tZADANIE_0\t1", "int\tPLAYER_MONEY\t0", "int\tCURRENT_TIME\t12");
 			play.Run("frames 1", "stay Colliders PASSENGER_STOP");
-			Assert.True(Active(play, "ENGINE_STOP_PASSENGER"));
+			Assert.True(play.Active("ENGINE_STOP_PASSENGER"));
 			play.Run("tap PASSENGER_SERVICE.STOP_ENGINE");
 			Assert.Equal(1, PASSENGER_SERVICE.V_PASSENGER);
 			play.Run("tap PASSENGER_SERVICE.PICKUP", "frames 1", "tap GAME.ENGINE_START");
@@ -165,13 +163,13 @@ namespace Game.Tests
 			play.Run("drive 40", "frames 1", "enter COLLIDER_PLAYER2 RED_LIGHT");
 			Assert.InRange(PASSENGER_SERVICE.PASSENGER_STATUS, 0.9f, 0.95f);
 			play.Run("move ZIL130_MAIN 1500 0 1100", "drive 0", "frames 1", "stay Colliders PASSENGER_DROP_ZONE", "frames 2");
-			Assert.True(Active(play, "PASSENGER_COMPLETE"));
+			Assert.True(play.Active("PASSENGER_COMPLETE"));
 			Assert.Equal(PASSENGER_COMPLETE.MONEY, GAME.PLAYER_MONEY);
 			Assert.True(GAME.PLAYER_MONEY > 100);
 			Assert.Contains("9", play.Run("show COMFORT_"));
 			Assert.Null(play.Find("PASSENGER_DROP(Clone)"));
 			play.Run("tap PASSENGER_SERVICE.CLOSE_COMPLETE");
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]
@@ -181,7 +179,7 @@ namespace Game.Tests
 			play.Run("frames 1", "stay Colliders PASSENGER_STOP", "tap PASSENGER_SERVICE.STOP_ENGINE", "tap PASSENGER_SERVICE.OTMENA", "frames 1");
 			Assert.Null(play.Find("PASSENGER_MAN"));
 			Assert.False(PASSENGER_SERVICE.PASSENGER_PICKUP);
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]

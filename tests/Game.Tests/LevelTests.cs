@@ -5,8 +5,6 @@ namespace Game.Tests
 {
 	public class LevelTests
 	{
-		static bool Active(Play play, string name) => play.Run("show " + name).Contains(name + " active");
-
 		/// <summary>The menu after its first launch, the mode's page open.</summary>
 		static Play Menu(string mode, params string[] prefs)
 		{
@@ -59,8 +57,8 @@ namespace Game.Tests
 			play.Run("tap MENU_MANAGER.OPEN_PARKING", "frames 1", "tap MENU_MANAGER.NEXT", "frames 1");
 			Park(play, 20, 100);
 			play.Run("tap MENU_MANAGER.OPEN_RACING");
-			Assert.True(Active(play, "RACING_UI"));
-			Assert.False(Active(play, "CLOSED_RACING"));
+			Assert.True(play.Active("RACING_UI"));
+			Assert.False(play.Active("CLOSED_RACING"));
 		}
 
 		[Fact]
@@ -74,7 +72,7 @@ namespace Game.Tests
 			Assert.True(play.Find("ZIL130_MAIN").GetComponent<RCC_CarControllerV3>().engineRunning);
 			play.Run("enter Colliders1_AI CHECKPOINT0", "enter Colliders1_AI CHECKPOINT1", "enter Colliders1_AI CHECKPOINT2", "frames 1");
 			play.Run("enter Colliders CHECKPOINT0", "frames 1", "enter Colliders CHECKPOINT1", "frames 1", "enter Colliders CHECKPOINT2", "frames 3");
-			Assert.True(Active(play, "FINISH_UI"));
+			Assert.True(play.Active("FINISH_UI"));
 			Assert.Contains("SECOND PLACE", play.Run("show PLACE_TEXT"));
 			Assert.Equal(2, PlayerPrefs.GetInt("RACING_MEDAL0"));
 			Assert.Equal(1, PlayerPrefs.GetInt("RACING1"));
@@ -87,19 +85,19 @@ namespace Game.Tests
 		{
 			var play = Menu("RACING", "int\tFIRST_LAUNCH\t1", "int\tPARKING_MEDAL20\t1", "int\tRACING0\t1", "int\tRACING_MEDAL0\t4");
 			play.Run("tap RACING0:RACING_LEVELS.LOAD_LEVEL", "frames 1", "tap RACING_MANAGMENT.START", "frames 200", "key Escape");
-			Assert.True(Active(play, "PAUSE_UI"));
+			Assert.True(play.Active("PAUSE_UI"));
 			play.Run("tap RACING_MANAGMENT.RESUME_GAME");
-			Assert.False(Active(play, "PAUSE_UI"));
+			Assert.False(play.Active("PAUSE_UI"));
 			for (int ai = 1; ai <= 3; ai++)
 				play.Run($"enter Colliders{ai}_AI CHECKPOINT0", $"enter Colliders{ai}_AI CHECKPOINT1", $"enter Colliders{ai}_AI CHECKPOINT2");
 			play.Run("frames 1", "enter Colliders CHECKPOINT0", "frames 1", "enter Colliders CHECKPOINT1", "frames 1", "enter Colliders CHECKPOINT2", "frames 3");
-			Assert.True(Active(play, "RESTART_MORE"));
+			Assert.True(play.Active("RESTART_MORE"));
 			Assert.Contains("LAST PLACE", play.Run("show PLACE_TEXT"));
 			Assert.Equal(4, PlayerPrefs.GetInt("RACING_MEDAL0"));
 			Assert.Equal(0, PlayerPrefs.GetInt("RACING1"));
 			play.Run("tap RACING_MANAGMENT.REALLY_RESTART_", "tap RACING_MANAGMENT.REALLY_RESTART_YES", "frames 1");
 			Assert.Contains("scene RACING", play.Run("scene"));
-			Assert.True(Active(play, "START_UI"));
+			Assert.True(play.Active("START_UI"));
 		}
 
 		[Fact]
@@ -126,7 +124,7 @@ namespace Game.Tests
 			Assert.True(TRAFFIC_MANAGMENT.BENZIN < 1);
 			play.Run("enter Colliders TIME_CHECKPOINT", "frames 1");
 			Assert.Equal(60, TRAFFIC_MANAGMENT.TIME, 0);
-			Assert.True(Active(play, "ADD_TIME_UI"));
+			Assert.True(play.Active("ADD_TIME_UI"));
 			play.Run("enter Colliders NEW_ROAD", "frames 1");
 			Assert.Contains(World.Objects, o => o.name.EndsWith("(Clone)") && o.transform.position.x == 263.5f + 263.5f);
 			play.Run("enter Colliders CHECKPOINT", "enter Colliders CHECKPOINT", "frames 1");
@@ -146,7 +144,7 @@ namespace Game.Tests
 			Assert.Equal(1, PlayerPrefs.GetInt("TRAFFIC0"));
 			Assert.Equal(0, PlayerPrefs.GetInt("TRAFFIC1"));
 			play.Run("tap MENU_MANAGER.OPEN_RALLY");
-			Assert.True(Active(play, "CLOSED_RALLY"));
+			Assert.True(play.Active("CLOSED_RALLY"));
 		}
 
 		[Fact]

@@ -60,6 +60,9 @@ namespace Game.Tests
 
 		public string Output => output.ToString();
 
+		/// <summary>Whether the object shows as active.</summary>
+		public bool Active(string name) => Run("show " + name).Contains(name + " active");
+
 		public GameObject Find(string name) => World.Objects.Find(o => o.name == name);
 	}
 }

@@ -5,8 +5,6 @@ namespace Game.Tests
 {
 	public class PoliceTests
 	{
-		static bool Active(Play play, string name) => play.Run("show " + name).Contains(name + " active");
-
 		/// <summary>Drives through the spawner until it puts up a post.</summary>
 		static GameObject Post(Play play)
 		{
@@ -20,7 +18,7 @@ namespace Game.Tests
 			var play = new Play("CARRER", prefs);
 			Post(play);
 			play.Run("move ZIL130_MAIN 600 0 470", "drive 10", "frames 50", "move ZIL130_MAIN 600 0 490", "drive 0", "frames 1", "stay Colliders POINT");
-			Assert.True(Active(play, "ENGINE_STOP_DPS"));
+			Assert.True(play.Active("ENGINE_STOP_DPS"));
 			play.Run("tap DPS_SERVICE_.STOP_ENGINE");
 			return play;
 		}
@@ -33,12 +31,12 @@ namespace Game.Tests
 			Assert.False(DPS_PATRUL.CHASE);
 			play.Run("move ZIL130_MAIN 600 0 470", "drive 10", "frames 51");
 			Assert.True(DPS_PATRUL.SHOW_CHECK_ZONE);
-			Assert.True(Active(play, "POINT"));
+			Assert.True(play.Active("POINT"));
 			play.Restart("CARRER");
 			Post(play);
 			play.Run("move ZIL130_MAIN 660 0 500", "drive 10", "frames 50", "move ZIL130_MAIN 600 0 470", "frames 50");
 			Assert.False(DPS_PATRUL.SHOW_CHECK_ZONE);
-			Assert.False(Active(play, "POINT"));
+			Assert.False(play.Active("POINT"));
 			for (int i = 0; i < 300 && GameObject.FindGameObjectsWithTag("PASSENGER").Length < 2; i++) play.Run("enter COLLIDER_PLAYER2 CAR_SPAWN", "exit COLLIDER_PLAYER2 CAR_SPAWN");
 			Assert.StartsWith("PASSENGER_CAR", GameObject.FindGameObjectsWithTag("PASSENGER")[1].name);
 		}
@@ -47,14 +45,14 @@ namespace Game.Tests
 		public void CheckLetsTheDriverGoAndRefusalStartsAChase()
 		{
 			var play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9");
-			Assert.True(Active(play, "DPS_SERVICE"));
+			Assert.True(play.Active("DPS_SERVICE"));
 			Assert.Equal(1, DPS_SERVICE_.V_DPS);
 			Assert.False(play.Find("ZIL130_MAIN").GetComponent<RCC_CarControllerV3>().engineRunning);
 			play.Run("tap DPS_SERVICE_.CHECK_", "frames 460");
 			Assert.True(DPS_PATRUL.AFTER_CHECK);
-			Assert.True(Active(play, "QUIT_BUTTON"));
+			Assert.True(play.Active("QUIT_BUTTON"));
 			play.Run("tap DPS_SERVICE_.OTMENA2", "frames 1");
-			Assert.False(Active(play, "DPS_SERVICE"));
+			Assert.False(play.Active("DPS_SERVICE"));
 			Assert.Null(play.Find("DPS_POST(Clone)"));
 			Assert.False(DPS_PATRUL.CHASE);
 			play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9");
@@ -74,11 +72,11 @@ namespace Game.Tests
 			GAME.PLAYER_MONEY = 5000;
 			GAME.RESPECT = 0;
 			play.Run("tap DPS_SERVICE_.STOP_ENGINE");
-			Assert.True(Active(play, "BRIBE_BUTTON"));
+			Assert.True(play.Active("BRIBE_BUTTON"));
 			play.Run("tap DPS_SERVICE_.BRIBE_UI_SHOW", "tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.BRIBE_ACCEPT", "tap DPS_SERVICE_.CHECK_BRIBE");
 			Assert.Equal(3000, GAME.PLAYER_MONEY);
 			Assert.False(DPS_PATRUL.CHASE);
-			Assert.False(Active(play, "DPS_SERVICE"));
+			Assert.False(play.Active("DPS_SERVICE"));
 			GAME.RESPECT = 1;
 			play.Run("tap DPS_SERVICE_.STOP_ENGINE", "tap DPS_SERVICE_.BRIBE_UI_SHOW", "tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.BRIBE_ACCEPT", "tap DPS_SERVICE_.CHECK_BRIBE");
 			Assert.Equal(3000, GAME.PLAYER_MONEY);
@@ -103,27 +101,36 @@ namespace Game.Tests
 			play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 515", "frames 2");
 			Assert.True(play.Find("POLICE_CAR").GetComponent<RCC_AICarController>().enabled);
 			play.Run("drive 20", "frames 1", "move ZIL130_MAIN 1500 0 795", "enter COLLIDER_PLAYER2 RED_LIGHT", "drive 0", "move ZIL130_MAIN 600 0 515", "frames 600");
-			Assert.True(Active(play, "DPS_FALIED"));
+			Assert.True(play.Active("DPS_FALIED"));
 			Assert.InRange(GAME.PLAYER_MONEY, 10000 - 499, 10000 - 200);
 			Assert.Null(play.Find("DPS_POST(Clone)"));
 			play.Run("tap DPS_FALIED.CLOSE_");
 			Assert.Equal(1.1f, Time.timeScale);
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 			Assert.Equal(0, DPS_FALIED.DPS_CHASE_);
 		}
 
 		[Fact]
 		public void EscapeRaisesRespectStartsTheSearchAndRoadblocks()
 		{
-			var play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9");
-			play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 900", "frames 60");
-			Assert.Equal(10, GAME.RESPECT);
-			Assert.Equal(1f, DPS_SERVICE_.DPS_SEARCH_TIME, 1);
-			Assert.Null(play.Find("DPS_POST(Clone)"));
-			play.Run("frames 1");
-			Assert.True(Active(play, "DPS_SEARCH_UI"));
-			for (int i = 0; i < 50 && play.Find("BLOCKPOST(Clone)") == null; i++) play.Run("enter COLLIDER_PLAYER2 SECTOR_" + (i % 2 + 1), "frames 1");
-			var block = play.Find("BLOCKPOST(Clone)");
+			Play play = null;
+			GameObject block = null;
+			// Each sector change puts up roadblocks on a 1 in 2 roll, and a sector counts twice before it is left: a run may need another try.
+			for (int run = 0; run < 3 && block == null; run++)
+			{
+				play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9");
+				play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 900", "frames 60");
+				Assert.Equal(10, GAME.RESPECT);
+				Assert.Equal(1f, DPS_SERVICE_.DPS_SEARCH_TIME, 1);
+				Assert.Null(play.Find("DPS_POST(Clone)"));
+				play.Run("frames 1");
+				Assert.True(play.Active("DPS_SEARCH_UI"));
+				for (int i = 0; i < 8 && block == null; i++)
+				{
+					play.Run("enter COLLIDER_PLAYER2 SECTOR_" + (i % 4 + 1), "frames 1");
+					block = play.Find("BLOCKPOST(Clone)");
+				}
+			}
 			Assert.NotNull(block);
 			var at = block.transform.position;
 			play.Run($"move ZIL130_MAIN {at.x} {at.y} {at.z + 20}", "frames 50");
@@ -141,10 +148,10 @@ namespace Game.Tests
 			var play = new Play("CARRER", "int\tZADANIE_0\t1", "int\tRESPECT\t9", "int\tCURRENT_TIME\t2", "int\tPLAYER_MONEY\t1000");
 			Post(play);
 			play.Run("move ZIL130_MAIN 640 0 560", "drive 20", "frames 50", "enter COLLIDER_PLAYER2 RED_LIGHT", "frames 50");
-			Assert.True(Active(play, "PATRUL_SHTRAF"));
+			Assert.True(play.Active("PATRUL_SHTRAF"));
 			Assert.InRange(GAME.PLAYER_MONEY, 501, 800);
 			play.Run("tap SHTRAF.CLOSE");
-			Assert.False(Active(play, "PATRUL_SHTRAF"));
+			Assert.False(play.Active("PATRUL_SHTRAF"));
 			Assert.Equal(0, SHTRAF.RED_LIGHT_);
 		}
 

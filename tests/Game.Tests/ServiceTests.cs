@@ -7,13 +7,11 @@ namespace Game.Tests
 	{
 		static Play Career(params string[] prefs) => new Play("CARRER", prefs);
 
-		static bool Active(Play play, string name) => play.Run("show " + name).Contains(name + " active");
-
 		/// <summary>Stops in the zone and taps its prompt.</summary>
 		static void Stop(Play play, string zone, string service)
 		{
 			play.Run("drive 0", "frames 1", "stay Colliders " + zone);
-			Assert.True(Active(play, "UI_STOP_ENGINE"));
+			Assert.True(play.Active("UI_STOP_ENGINE"));
 			play.Run("tap " + service + ".STOP_ENGINE");
 		}
 
@@ -22,8 +20,8 @@ namespace Game.Tests
 		{
 			var play = Career("int\tBENZIN_CURRENT\t170", "int\tPLAYER_MONEY\t10000");
 			Stop(play, "BENZIN", "BENZIN_SERVICE");
-			while (Active(play, "ZAPRAVKA_REMONT_UI")) play.Run("tap BENZIN_SERVICE.OTMENA", "frames 3200", "tap BENZIN_SERVICE.STOP_ENGINE");
-			Assert.True(Active(play, "ZAPRKAVKA_UI"));
+			while (play.Active("ZAPRAVKA_REMONT_UI")) play.Run("tap BENZIN_SERVICE.OTMENA", "frames 3200", "tap BENZIN_SERVICE.STOP_ENGINE");
+			Assert.True(play.Active("ZAPRKAVKA_UI"));
 			Assert.False(play.Find("ZIL130_MAIN").GetComponent<RCC_CarControllerV3>().engineRunning);
 			int price = int.Parse(play.Run("show LITR_COST").Split('"')[1].Split(' ')[0]);
 			play.Run("tap BENZIN_SERVICE.ZAPRAVKA", "frames 100");
@@ -40,8 +38,8 @@ namespace Game.Tests
 			Assert.Equal(102, GAME.BENZIN_CURRENT);
 			Assert.Equal(0, GAME.PLAYER_MONEY);
 			play.Run("tap BENZIN_SERVICE.OTMENA");
-			Assert.True(Active(play, "ENGINE_RUN"));
-			Assert.False(Active(play, "ZAPRKAVKA_UI"));
+			Assert.True(play.Active("ENGINE_RUN"));
+			Assert.False(play.Active("ZAPRKAVKA_UI"));
 			Assert.True(GAME.SAVE_GAME);
 		}
 
@@ -50,11 +48,11 @@ namespace Game.Tests
 		{
 			var play = Career("int\tPLAYER_MONEY\t10000");
 			Stop(play, "BENZIN", "BENZIN_SERVICE");
-			for (int i = 0; i < 300 && !Active(play, "ZAPRAVKA_REMONT_UI"); i++) play.Run("tap BENZIN_SERVICE.OTMENA", "tap BENZIN_SERVICE.STOP_ENGINE");
-			Assert.True(Active(play, "ZAPRAVKA_REMONT_UI"));
-			Assert.False(Active(play, "ZAPRKAVKA_UI"));
+			for (int i = 0; i < 300 && !play.Active("ZAPRAVKA_REMONT_UI"); i++) play.Run("tap BENZIN_SERVICE.OTMENA", "tap BENZIN_SERVICE.STOP_ENGINE");
+			Assert.True(play.Active("ZAPRAVKA_REMONT_UI"));
+			Assert.False(play.Active("ZAPRKAVKA_UI"));
 			play.Run("tap BENZIN_SERVICE.OTMENA", "tap BENZIN_SERVICE.STOP_ENGINE");
-			Assert.True(Active(play, "ZAPRAVKA_REMONT_UI"));
+			Assert.True(play.Active("ZAPRAVKA_REMONT_UI"));
 		}
 
 		[Fact]
@@ -72,7 +70,7 @@ namespace Game.Tests
 			Assert.InRange(SHTRAF.OBJ_STRAF_, 2500, 3499);
 			Assert.True(play.Find("GAS_STATION_MAN").GetComponent<Animation>().isPlaying);
 			play.Run("drive 0", "frames 1", "stay Colliders BENZIN");
-			Assert.False(Active(play, "UI_STOP_ENGINE"));
+			Assert.False(play.Active("UI_STOP_ENGINE"));
 			DPS_PATRUL.IN_VIEW_ZONE = false;
 		}
 
@@ -81,7 +79,7 @@ namespace Game.Tests
 		{
 			var play = Career("float\tPLAYER_RUST\t0.5", "int\tPLAYER_MONEY\t5000");
 			Stop(play, "WASH", "WASH_SERVICE");
-			Assert.True(Active(play, "WASH_PANEL"));
+			Assert.True(play.Active("WASH_PANEL"));
 			play.Run("toggle CORROSION", "toggle ANTI_DIRT", "frames 2");
 			Assert.Contains("\"3300 Rub\"", play.Run("show ITOGO"));
 			Assert.Contains("interactable=True", play.Run("show START"));
@@ -92,14 +90,14 @@ namespace Game.Tests
 			play.Run("frames 1700");
 			Assert.Equal(0f, GAME.RUST_LEVEL);
 			Assert.Equal(1f, GAME.ANTI_DIRT);
-			Assert.True(Active(play, "WASH_OPTIONS"));
+			Assert.True(play.Active("WASH_OPTIONS"));
 			play.Run("frames 2");
 			Assert.Contains("interactable=False", play.Run("show CORROSION"));
 			Assert.Contains("interactable=False on=True", play.Run("show ANTI_DIRT"));
 			Assert.Contains("interactable=False", play.Run("show START"));
 			play.Run("tap WASH_SERVICE.QUIT_");
-			Assert.False(Active(play, "WASH_PANEL"));
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.False(play.Active("WASH_PANEL"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]
@@ -120,13 +118,13 @@ namespace Game.Tests
 				"float\tBRAKE_LEVEL_\t1", "float\tLIGHTS_LEVEL_\t1", "float\tDVORN_LEVEL_\t1", "float\tRUL_LEVEL_\t1", "float\tKUZOV_LEVEL_\t0.3");
 			Stop(play, "CTO", "CTO_SERVICE");
 			Assert.Equal(2123f, play.Find("ZIL130_MAIN").transform.position.x, 1);
-			Assert.True(Active(play, "CTO_UI"));
+			Assert.True(play.Active("CTO_UI"));
 			play.Run("stay Colliders CTO");
 			Assert.Contains("\"321 km\"", play.Run("show Current_KM_text"));
 			Assert.Contains("\"80 L\"", play.Run("show Current_benzin_text"));
 			Assert.Contains("\"90 %\"", play.Run("show car_status_text"));
 			play.Run("tap CTO_SERVICE.REPAIR_PAGE");
-			Assert.True(Active(play, "CTO_REPAIR_UI"));
+			Assert.True(play.Active("CTO_REPAIR_UI"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.COLORS_PAGE", "frames 1");
 			Assert.Contains("\"6000 Rub\"", play.Run("show CTO_SKIN_PRICE"));
 			play.Run("tap SKIN_.SELECT", "frames 1");
@@ -135,8 +133,8 @@ namespace Game.Tests
 			play.Run("frames 1");
 			Assert.Contains("interactable=True", play.Run("show CTO_BUY_BUTTON"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.QUIT_");
-			Assert.False(Active(play, "CTO_UI"));
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.False(play.Active("CTO_UI"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]
@@ -154,16 +152,16 @@ namespace Game.Tests
 			play.Run("tap SLEEP_SERVICE.ZAPRAVKA", "frames 50");
 			Assert.Equal(money, GAME.PLAYER_MONEY);
 			play.Run("tap SLEEP_SERVICE.OTMENA");
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]
 		public void HouseIsBoughtWhenAffordableAndItsRentCollected()
 		{
 			var play = Career("int\tPLAYER_MONEY\t20000", "int\tHOUSE_ARENDA1\t800");
-			Assert.False(Active(play, "HOUSE_SIGN"));
+			Assert.False(play.Active("HOUSE_SIGN"));
 			Stop(play, "HOUSE", "HOUSE_SERVICE");
-			Assert.True(Active(play, "BUY_UI"));
+			Assert.True(play.Active("BUY_UI"));
 			play.Run("tap HOUSE_SERVICE.BUY_");
 			Assert.Equal(0, PlayerPrefs.GetInt("HOUSE_1"));
 			Assert.Equal(20000, GAME.PLAYER_MONEY);
@@ -171,7 +169,7 @@ namespace Game.Tests
 			play.Run("tap HOUSE_SERVICE.BUY_");
 			Assert.Equal(1, PlayerPrefs.GetInt("HOUSE_1"));
 			Assert.Equal(10000, GAME.PLAYER_MONEY);
-			Assert.True(Active(play, "HOUSE_UI"));
+			Assert.True(play.Active("HOUSE_UI"));
 			play.Run("tap HOUSE_SERVICE.GET_MONEY");
 			Assert.Equal(10800, GAME.PLAYER_MONEY);
 			Assert.Equal(0, PlayerPrefs.GetInt("HOUSE_ARENDA1"));
@@ -199,7 +197,7 @@ namespace Game.Tests
 			play.Run("tap OFFICE_SERVICE.SEARCH_", "frames 150");
 			Assert.Contains("interactable=False", play.Run("show RECRUIT_BUTTON"));
 			play.Run("tap OFFICE_SERVICE.QUIT_");
-			Assert.True(Active(play, "ENGINE_RUN"));
+			Assert.True(play.Active("ENGINE_RUN"));
 		}
 
 		[Fact]
@@ -207,11 +205,11 @@ namespace Game.Tests
 		{
 			var play = Career("int\tPLAYER_MONEY\t80000", "int\tPLAYER_LEVEL\t3", "int\tDRIVER_1\t1", "string\tDRIVER_1_NAME\tIvan");
 			Stop(play, "COMPANY_SERVICE", "COMPANY_SERVICE");
-			Assert.True(Active(play, "MYCOMP_BUY_UI"));
+			Assert.True(play.Active("MYCOMP_BUY_UI"));
 			Assert.Contains("interactable=True", play.Run("show COMPANY_BUY_BUTTON"));
 			play.Run("tap COMPANY_SERVICE.BUY_COMPANY");
 			Assert.Equal(10000, GAME.PLAYER_MONEY);
-			Assert.True(Active(play, "SET_NAME_UI"));
+			Assert.True(play.Active("SET_NAME_UI"));
 			play.Run("type COMPANY_NAME_FIELD Volga", "tap COMPANY_SERVICE.CHANGE_NAME", "tap COMPANY_SERVICE.END_NAME");
 			Assert.Equal("Volga", PlayerPrefs.GetString("MY_COMPANY_NAME"));
 			Assert.Equal(1, GAME.MY_COMPANY);
@@ -219,7 +217,7 @@ namespace Game.Tests
 			play.Run("tap COMPANY_SERVICE.DRIVER1_DELETE");
 			Assert.Equal(0, PlayerPrefs.GetInt("DRIVER_1"));
 			play.Restart("CARRER");
-			Assert.True(Active(play, "COMPANY_SIGN_NAME"));
+			Assert.True(play.Active("COMPANY_SIGN_NAME"));
 			Assert.Contains("\"Volga\"", play.Run("show COMPANY_NAME_TEXT"));
 		}
 
@@ -235,8 +233,8 @@ namespace Game.Tests
 		public void RoadEventsSpawnFireAndClear()
 		{
 			var play = Career("int\tEVENTS\t2");
-			for (int i = 0; i < 100 && !Active(play, "ROAD_EVENT_OBJ"); i++) play.Run("enter COLLIDER_PLAYER2 ROAD_EVENT");
-			Assert.True(Active(play, "ROAD_EVENT_OBJ"));
+			for (int i = 0; i < 100 && !play.Active("ROAD_EVENT_OBJ"); i++) play.Run("enter COLLIDER_PLAYER2 ROAD_EVENT");
+			Assert.True(play.Active("ROAD_EVENT_OBJ"));
 			Assert.True(DYNAMIC_EVENT.DYNAMIC_EVENT_);
 			for (int i = 0; i < 100 && play.Find("TREE_EVENT").GetComponent<DYNAMIC_EVENT>().enabled; i++) play.Run("enter COLLIDER_PLAYER2 TREE_EVENT");
 			Assert.Equal(500f, play.Find("TREE_EVENT").GetComponent<Rigidbody>().mass);
