@@ -38,6 +38,9 @@ namespace Game.Tests
 			Assert.Contains("LABEL_ENG inactive", play.Run("show LABEL_ENG"));
 			Assert.Contains("LABEL_RUS active", play.Run("show LABEL_RUS"));
 			play.Restart("MENU");
+			Assert.Contains("sprite=RUS", play.Run("show BANNER"));
+			Assert.True(play.Active("RUS"));
+			Assert.False(play.Active("ENG"));
 			play.Run("tap MENU_MANAGER.OPEN_PARKING", "frames 1", "tap PARKING_LEVELS.LOAD_LEVEL");
 			Assert.Contains("Совет дня", play.Run("show LOADING"));
 		}
