@@ -8,7 +8,7 @@ public class DAMAGE_SYSTEM : MonoBehaviour {
 
 	public static float CAR_LEVEL;
 	public static float ENGINE_LEVEL, GEAR_LEVEL, BRAKE_LEVEL, LIGHTS_LEVEL, DVORN_LEVEL, RUL_LEVEL, KUZOV_LEVEL;
-	public static int CC_SPEED = 60;
+	public static int CC_SPEED;
 	public static int TURNTRUCK;
 	public static bool CRASH_;
 

@@ -11,10 +11,8 @@ namespace UnityEngine
 	public static class World
 	{
 		public static readonly List<GameObject> Objects = new List<GameObject>();
-		public static int Errors;
 		internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
 		static readonly List<(Object target, float time)> pendingDestroys = new List<(Object, float)>();
-		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		/// <summary>The scene that new objects belong to while it is built.</summary>
 		public static string CurrentScene = "";
@@ -27,17 +25,6 @@ namespace UnityEngine
 		public static string LoadedScene = "";
 		static readonly List<(string name, bool additive, bool unload)> pendingLoads = new List<(string, bool, bool)>();
 		public static readonly List<string> AdditiveScenes = new List<string>();
-
-		public static MethodInfo Method(Type type, string name)
-		{
-			if (!methods.TryGetValue((type, name), out var m))
-			{
-				for (Type t = type; t != null && m == null; t = t.BaseType)
-					m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-				methods[(type, name)] = m;
-			}
-			return m;
-		}
 
 		public static void Call(MonoBehaviour m, string name, params object[] args)
 		{
@@ -54,9 +41,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>As Unity does, an exception in one script's message is logged and the frame goes on.</summary>
-		public static void Report(MonoBehaviour m, string name, Exception e)
+		static void Report(MonoBehaviour m, string name, Exception e)
 		{
-			Errors++;
 			Debug.Log("EXCEPTION in " + m.GetType().Name + "." + name + ": " + e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
 		}
 
