@@ -18,9 +18,13 @@ namespace Game.Tests
 		readonly Session session;
 		public readonly string PrefsDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 
+		static string lastPrefsDir;
+
 		public Play(string scene, params string[] prefs)
 		{
 			NewRun();
+			if (lastPrefsDir != null) Directory.Delete(lastPrefsDir, true);
+			lastPrefsDir = PrefsDir;
 			Directory.CreateDirectory(PrefsDir);
 			File.WriteAllLines(Path.Combine(PrefsDir, "playerprefs.txt"), prefs);
 			Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", PrefsDir);
