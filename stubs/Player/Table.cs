@@ -49,7 +49,7 @@ namespace Player
 			var done = new HashSet<Component>();
 			while (true)
 			{
-				var scripts = World.Objects.Concat(prefabs).SelectMany(Tree).SelectMany(o => o.GetComponents<MonoBehaviour>())
+				var scripts = World.Objects.Concat(prefabs).SelectMany(World.Tree).SelectMany(o => o.GetComponents<MonoBehaviour>())
 					.Where(c => c.GetType().Assembly == game && done.Add(c)).ToList();
 				if (scripts.Count == 0) break;
 				foreach (var c in scripts) Fill(c, c.GetType());
@@ -58,8 +58,6 @@ namespace Player
 			prefabs.Clear();
 			shared.Clear();
 		}
-
-		static IEnumerable<GameObject> Tree(GameObject o) => new[] { o }.Concat(o.transform.Cast<Transform>().SelectMany(t => Tree(t.gameObject)));
 
 		static void Fill(object target, Type type)
 		{

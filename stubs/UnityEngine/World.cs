@@ -63,7 +63,8 @@ namespace UnityEngine
 			if (m.enabled && !m.destroyed && m.gameObject.activeInHierarchy) Call(m, "OnEnable");
 		}
 
-		static IEnumerable<GameObject> Tree(GameObject o) => new[] { o }.Concat(o.transform.children.ToList().SelectMany(t => Tree(t.gameObject)));
+		/// <summary>The object and all its children, active or not.</summary>
+		public static IEnumerable<GameObject> Tree(GameObject o) => new[] { o }.Concat(o.transform.children.ToList().SelectMany(t => Tree(t.gameObject)));
 
 		internal static void ActivationChanged(GameObject o, bool active)
 		{
