@@ -85,10 +85,15 @@ namespace UnityEngine
 		/// <summary>Wakes every active object of the scene just built, then starts them.</summary>
 		public static void StartScene()
 		{
-			foreach (var o in Objects.ToList())
-				if (!o.destroyed && o.activeInHierarchy)
-					foreach (var c in o.components.ToList()) if (o.activeInHierarchy) Awaken(c);
+			AwakenAll(Objects);
 			RunStarts();
+		}
+
+		/// <summary>Awake and OnEnable for the components of these objects that are active (Awaken skips the rest).</summary>
+		static void AwakenAll(IEnumerable<GameObject> objects)
+		{
+			foreach (var o in objects.ToList())
+				foreach (var c in o.components.ToList()) Awaken(c);
 		}
 
 		static void RunStarts()
@@ -221,7 +226,7 @@ namespace UnityEngine
 				if (pair.Value is Component c && !(c is Transform)) Remap(c, map);
 			if (position.HasValue) root.transform.position = position.Value;
 			if (rotation.HasValue) root.transform.rotation = rotation.Value;
-			if (root.activeInHierarchy) foreach (var g in Tree(root).Where(g => g.activeInHierarchy).ToList()) foreach (var c in g.components.ToList()) Awaken(c);
+			AwakenAll(Tree(root));
 			return map[original];
 		}
 
