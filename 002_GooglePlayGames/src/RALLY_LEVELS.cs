@@ -49,9 +49,7 @@ public void LOAD_LEVEL()
  
 void OnEnable()
 {
-// The stored "RALLY"+ID value is both the unlock flag (0 means locked) and the number that picks
-// the season bucket. 1–20 counts for season 1, 21–41 for season 2, 42–61 for season 3; 0 and
-// negatives fall into season 1.
+// A missing key reads as 0, which keeps the button locked below.
 OPEN = PlayerPrefs.GetInt("RALLY" + ID);
 MEDAL_ = PlayerPrefs.GetInt("RALLY_MEDAL" + ID);
 

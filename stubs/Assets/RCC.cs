@@ -1,6 +1,8 @@
 // Stand-in for the RCC vehicle asset (car controller, camera, settings, AI cars, mobile buttons). No vehicle physics:
 // the truck's speed is what the driver holds, 0 while the engine is off or the handbrake is on, and each frame it
-// moves the truck forward by that speed; the player truck's speed is copied into CAR_SPEED.
+// moves the truck forward by that speed; the player truck's speed is copied into CAR_SPEED. The follow camera
+// keeps its object on the player's truck while it is enabled.
+using System.Linq;
 using UnityEngine;
 
 public class RCC_CarControllerV3 : MonoBehaviour
@@ -16,6 +18,9 @@ public class RCC_CarControllerV3 : MonoBehaviour
 	public float DriveSpeed;
 	public float speed => engineRunning && handbrakeInput < 0.5f ? DriveSpeed : 0f;
 
+	/// <summary>The truck the player drives in the scene, or null.</summary>
+	public static RCC_CarControllerV3 Player => World.Objects.Select(o => o.GetComponent<RCC_CarControllerV3>()).FirstOrDefault(c => c != null && c.PlayerTruck);
+
 	void Update()
 	{
 		transform.position += transform.forward * (speed / 3.6f * Time.deltaTime);
@@ -27,11 +32,18 @@ public class RCC_Camera : MonoBehaviour
 {
 	public static int CHANGE_CAM, camera_mod, camera_mod2;
 	public static bool POLICE_SIREN;
+
+	/// <summary>The follow camera: while enabled, it keeps its object on the player's truck.</summary>
+	void LateUpdate()
+	{
+		var truck = RCC_CarControllerV3.Player;
+		if (truck != null) { transform.position = truck.transform.position; transform.rotation = truck.transform.rotation; }
+	}
 }
 
 public class RCC_Settings : Object
 {
-	public enum ControllerType { Keyboard, Mobile, XBox360One, Custom }
+	public enum ControllerType { Keyboard, Mobile, Custom }
 	static readonly RCC_Settings settings = new RCC_Settings { name = "RCCAssetSettings" };
 	public static RCC_Settings Instance => settings;
 	public static RCC_Settings instance => settings;

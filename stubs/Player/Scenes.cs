@@ -75,18 +75,9 @@ namespace Player
 			carrer.DESIGN_UI.GetComponent<GARAGE_THEME>().SPR_GARAGE = Blanks<Sprite>(7, "SPR_GARAGE");
 			carrer.DESIGN_UI.GetComponent<GARAGE_THEME>().BUY_ = Obj("THEME_BUY", carrer.DESIGN_UI).Add<UnityEngine.UI.Button>();
 			carrer.GARAGE_UI = Obj("GARAGE_UI", menu.CARRER_MENU, false);
-			var skin = Obj("SKIN_TILE", carrer.GARAGE_UI, tag: "SKIN").Add<SKIN_>();
-			skin.ID_ = 1; skin.COST_ = 8000;
-			skin.TEXT_ = Obj("SKIN_PRICE", skin.gameObject).Add<UnityEngine.UI.Text>();
-			var item = Obj("ITEM_TILE", carrer.GARAGE_UI, tag: "SKIN").Add<SKIN_>();
-			item.ID_ = 1; item.COST_ = 3000; item.IS_ITEM = true;
-			item.TEXT_ = Obj("ITEM_PRICE", item.gameObject).Add<UnityEngine.UI.Text>();
-			foreach (var tile in new[] { skin, item })
-			{
-				var buy = Obj("BUY_" + tile.name, carrer.GARAGE_UI).Add<CHECK_BUYUI>();
-				buy.IS_ITEMS = true;
-				buy.BUY = tile.BUY_ = Obj("BUY_" + tile.name + "_BUTTON", carrer.GARAGE_UI).Add<UnityEngine.UI.Button>();
-			}
+			Tile("SKIN_TILE", carrer.GARAGE_UI, 1, 8000);
+			Tile("SKIN_TILE2", carrer.GARAGE_UI, 3, 5000);
+			Tile("ITEM_TILE", carrer.GARAGE_UI, 1, 3000, true);
 
 			menu.NEW_CARRER_UI = Obj("NEW_CARRER_UI", canvas, false);
 			var profile = menu.NEW_CARRER_UI.Add<CARRER_PROFILE>();
@@ -105,6 +96,20 @@ namespace Player
 			menu.TRAFFIC_UI = Mode<TRAFFIC_MANAGER, TRAFFIC_LEVELS>("TRAFFIC", canvas, logo, loading);
 			menu.RACING_UI = Mode<RACING_MANAGER, RACING_LEVELS>("RACING", canvas, logo, loading);
 			menu.RALLY_UI = Mode<RALLY_MANAGER, RALLY_LEVELS>("RALLY", canvas, logo, loading);
+		}
+
+		/// <summary>A shop tile (SKIN_ tagged "SKIN", a skin or with item an accessory) with its price, and its buy button, which CHECK_BUYUI keeps to the money, and apply button.</summary>
+		static SKIN_ Tile(string name, GameObject page, int id, int cost, bool item = false)
+		{
+			var tile = Obj(name, page, tag: "SKIN").Add<SKIN_>();
+			tile.ID_ = id; tile.COST_ = cost; tile.IS_ITEM = item;
+			tile.TEXT_ = Obj(name + "_PRICE", tile.gameObject).Add<UnityEngine.UI.Text>();
+			tile.BUY_ = Obj(name + "_BUY", page).Add<UnityEngine.UI.Button>();
+			var check = tile.BUY_.gameObject.Add<CHECK_BUYUI>();
+			check.IS_ITEMS = true;
+			check.BUY = tile.BUY_;
+			tile.APPLY = Obj(name + "_APPLY", page).Add<UnityEngine.UI.Button>();
+			return tile;
 		}
 
 		/// <summary>A mode's panel: its season selector and three season pages of level buttons (IDs 0-20, 21-41, 42-61).</summary>
@@ -142,15 +147,27 @@ namespace Player
 
 		static void Set(object target, string field, object value) => target.GetType().GetField(field)?.SetValue(target, value);
 
-		/// <summary>A level's truck (the follow camera rides on it) and its sky.</summary>
-		static GameObject LevelTruck()
+		/// <summary>The follow camera's rig (RCC_Camera keeps it on the truck) with the main camera and its effects; gives the camera.</summary>
+		static GameObject CameraRig()
+		{
+			var rig = Share(Obj("MainCamera"), "CAMERA");
+			rig.Add<RCC_Camera>();
+			var camera = MainCamera("RCCMainCamera", Obj("Pivot", rig));
+			Obj("DAMAGE_EFFECT", camera, false);
+			Obj("CHECKPOINT_EFFECT", camera, false);
+			return camera;
+		}
+
+		/// <summary>A level's truck (the follow camera rides on it, or its rig follows it) and its sky.</summary>
+		static GameObject LevelTruck(bool rig = false)
 		{
 			var truck = Obj("ZIL130_MAIN");
 			truck.Add<RCC_CarControllerV3>().PlayerTruck = true;
 			truck.Add<Rigidbody>();
 			Zone("Colliders", Vector3.zero, new Vector3(2.5f, 3f, 7f), truck).tag = "Player";
 			Zone("COLLIDER_PLAYER2", Vector3.zero, new Vector3(2.5f, 3f, 7f), truck).tag = "Player2";
-			MainCamera(parent: truck).transform.localPosition = new Vector3(0, 3, -8);
+			if (rig) CameraRig();
+			else MainCamera(parent: truck).transform.localPosition = new Vector3(0, 3, -8);
 			var sky = Share(Obj("SKY"), "SKY");
 			sky.Add<TOD_Sky>();
 			sky.Add<TOD_Weather>();
@@ -218,7 +235,7 @@ namespace Player
 
 		static void Traffic()
 		{
-			LevelTruck();
+			LevelTruck(true);
 			var traffic = Obj("TRAFFIC_MANAGMENT").Add<TRAFFIC_MANAGMENT>();
 			traffic.ROAD = RoadPiece("ROAD_START", 0);
 			foreach (var template in new[] { "STANDART", "INDUSTRIAL", "TUNEL", "FIELD", "CITY", "VILLAGE", "BENZIN" })
@@ -238,11 +255,7 @@ namespace Player
 		static void Carrer()
 		{
 			var game = Obj("GAME").Add<GAME>();
-			var rig = Share(Obj("MainCamera"), "CAMERA");
-			rig.Add<RCC_Camera>();
-			var camera = MainCamera("RCCMainCamera", Obj("Pivot", rig));
-			Obj("DAMAGE_EFFECT", camera, false);
-			Obj("CHECKPOINT_EFFECT", camera, false);
+			var camera = CameraRig();
 			Obj("Terrain").Add<Terrain>();
 			var sky = Obj("SKY");
 			sky.Add<TOD_Time>();
@@ -506,7 +519,9 @@ namespace Player
 		{
 			var fuel = Zone("BENZIN", new Vector3(1200, 0, 300), new Vector3(12, 5, 20)).Add<BENZIN_SERVICE>();
 			Zone("GAS_STATION", new Vector3(1200, 0, 330), new Vector3(10, 6, 10)).Add<BLOW_GASSTATION>();
-			Obj("GAS_STATION_MAN").Add<BLOW_MAN>().gameObject.Add<Animation>().clip = new AnimationClip { name = "idle" };
+			var man = Obj("GAS_STATION_MAN").Add<BLOW_MAN>().gameObject.Add<Animation>();
+			foreach (var clip in new[] { "idle", "death" }) man.AddClip(new AnimationClip { name = clip }, clip);
+			man.clip = man.GetClip("idle");
 
 			var wash = Zone("WASH", new Vector3(1830, 10, 1490), new Vector3(10, 5, 20)).Add<WASH_SERVICE>();
 			wash.WASH_CITY = true;
@@ -526,12 +541,8 @@ namespace Player
 			cto.CTO_UI = Obj("CTO_UI", canvas, false);
 			foreach (var page in new[] { "CTO_MAIN_UI", "CTO_REPAIR_UI", "CTO_COLORS_UI", "CTO_UPGRADE_UI", "CTO_ACCSES_UI" })
 				typeof(CTO_SERVICE).GetField(page).SetValue(cto, Obj(page, cto.CTO_UI, page == "CTO_MAIN_UI"));
-			var tile = Obj("CTO_SKIN_TILE", cto.CTO_COLORS_UI, tag: "SKIN").Add<SKIN_>();
-			tile.ID_ = 2; tile.COST_ = 6000;
-			tile.TEXT_ = Obj("CTO_SKIN_PRICE", tile.gameObject).Add<UnityEngine.UI.Text>();
-			var buy = Obj("CTO_BUY", cto.CTO_COLORS_UI).Add<CHECK_BUYUI>();
-			buy.IS_ITEMS = true;
-			buy.BUY = tile.BUY_ = Obj("CTO_BUY_BUTTON", cto.CTO_COLORS_UI).Add<UnityEngine.UI.Button>();
+			Tile("CTO_SKIN_TILE", cto.CTO_COLORS_UI, 2, 6000);
+			Tile("CTO_ITEM_TILE", cto.CTO_ACCSES_UI, 2, 2000, true);
 
 			Zone("MOTEL", new Vector3(700, 0, 1200), new Vector3(12, 5, 12)).Add<SLEEP_SERVICE>();
 
@@ -550,6 +561,9 @@ namespace Player
 			company.REPORT_UI.Add<REPORT>();
 			company.NAME_FIELD = Obj("COMPANY_NAME_FIELD", canvas);
 			company.NAME_FIELD.Add<UnityEngine.UI.InputField>();
+			company.DRIVERS_UI = Obj("DRIVERS_UI", canvas, false);
+			foreach (var column in new[] { "DRIVER_NAME", "DRIVER_XP", "DRIVER_MONEY", "DRIVER_STATUS" })
+				typeof(COMPANY_SERVICE).GetField(column).SetValue(company, Enumerable.Range(1, 5).Select(n => Obj(column + n, company.DRIVERS_UI)).ToArray());
 			var sign = Obj("COMPANY_SIGN_NAME", company.gameObject, false);
 			Obj("COMPANY_SIGN", company.gameObject).Add<COMPANY_ACTIVE>().NAME1 = sign;
 			Obj("COMPANY_NAME_TEXT", sign).Add<COMPANY_NAME_TEXTMESH>();

@@ -83,8 +83,7 @@ namespace Player
 
 		static float F(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
-		static RCC_CarControllerV3 Truck() =>
-			World.Objects.Select(o => o.GetComponent<RCC_CarControllerV3>()).FirstOrDefault(c => c != null && c.PlayerTruck) ?? throw new ArgumentException("no player truck");
+		static RCC_CarControllerV3 Truck() => RCC_CarControllerV3.Player ?? throw new ArgumentException("no player truck");
 
 		/// <summary>A UI button: calls the public method on the scene's first active component of that class (of the object named before a colon, if one is).</summary>
 		void Tap(string target, string arg)

@@ -66,7 +66,9 @@ namespace UnityEngine
 	{
 		public AnimationClip clip;
 		public bool isPlaying { get; private set; }
-		public AnimationClip GetClip(string n) => clip;
+		readonly Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
+		public void AddClip(AnimationClip c, string newName) => clips[newName] = c;
+		public AnimationClip GetClip(string n) => clips.TryGetValue(n, out var c) ? c : null;
 		public bool Play() => isPlaying = clip != null;
 	}
 

@@ -37,7 +37,6 @@ namespace UnityEngine
 		internal bool activeSelf_ = true;
 		internal string scene;
 		public string tag = "Untagged";
-		public int layer;
 		/// <summary>A scene object whose built-in parts the scene table does not list: asked for one (a Text, an Image, a sound...), it has it.</summary>
 		public bool Blank;
 
@@ -143,7 +142,6 @@ namespace UnityEngine
 		public Transform GetChild(int i) => children[i];
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
-		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			Vector3 pos = position; Quaternion rot = rotation;

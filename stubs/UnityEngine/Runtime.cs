@@ -73,16 +73,13 @@ namespace UnityEngine
 		public static int targetFrameRate = -1;
 		public static ThreadPriority backgroundLoadingPriority = ThreadPriority.Normal;
 		public static bool QuitRequested;
-		public static string LastOpenedURL;
 
 		public static int loadedLevel => Array.IndexOf(World.SceneNames, World.LoadedScene);
 		public static void LoadLevel(string name) => World.QueueLoad(name, false, false);
 		public static void LoadLevel(int index) => World.QueueLoad(World.SceneNames[index], false, false);
 		public static void Quit() { QuitRequested = true; Debug.Log("Application.Quit"); }
-		public static void OpenURL(string url) { LastOpenedURL = url; Debug.Log("OpenURL " + url); }
+		public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
 	}
-
-	public struct Resolution { public int width, height; }
 
 	public static class Screen
 	{
@@ -95,7 +92,7 @@ namespace UnityEngine
 		}
 	}
 
-	public static class SleepTimeout { public const int NeverSleep = -1, SystemSetting = -2; }
+	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	public enum AnisotropicFiltering { Disable, Enable, ForceEnable }
 

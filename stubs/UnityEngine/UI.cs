@@ -6,11 +6,11 @@ using UnityEngine.SocialPlatforms;
 namespace UnityEngine.UI
 {
 	public class Graphic : Behaviour { public Color color = Color.white; }
-	public class Text : Graphic { public string text = ""; public int fontSize = 14; }
+	public class Text : Graphic { public string text = ""; }
 	public class Image : Graphic { public Sprite sprite; public float fillAmount = 1f; }
 	public class Selectable : Behaviour { public bool interactable = true; }
 	public class Button : Selectable { }
-	public class Slider : Selectable { public float value, minValue, maxValue = 1f; }
+	public class Slider : Selectable { public float value; }
 	public class Toggle : Selectable { public bool isOn; }
 	public class InputField : Selectable { public string text = ""; }
 }
@@ -33,7 +33,7 @@ namespace TMPro
 namespace UnityEngine.SceneManagement
 {
 	public enum LoadSceneMode { Single, Additive }
-	public class AsyncOperation { public bool isDone; }
+	public class AsyncOperation { }
 	public static class SceneManager
 	{
 		public static AsyncOperation LoadSceneAsync(string name, LoadSceneMode mode) { World.QueueLoad(name, mode == LoadSceneMode.Additive, false); return new AsyncOperation(); }

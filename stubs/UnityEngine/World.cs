@@ -232,7 +232,7 @@ namespace UnityEngine
 
 		static GameObject CloneTree(GameObject src, Transform parent, Dictionary<Object, Object> map)
 		{
-			var g = new GameObject(src.name) { tag = src.tag, layer = src.layer, Blank = src.Blank };
+			var g = new GameObject(src.name) { tag = src.tag, Blank = src.Blank };
 			g.activeSelf_ = src.activeSelf_;
 			map[src] = g;
 			var t = g.transform;

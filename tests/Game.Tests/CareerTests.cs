@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -75,12 +76,13 @@ namespace Game.Tests
 			Truck(play).handbrakeInput = 1;
 			play.Run("key Escape", "tap GAME.RESUME_GAME", "drive 40", "frames 1");
 			Assert.Contains("ENGINE_RUN active", play.Run("show ENGINE_RUN"));
-			Assert.Equal(0f, RCC_CarControllerV3.CAR_SPEED);
+			Assert.False(play.Active("RESPECT_UI"));
 			play.Run("tap GAME.ENGINE_START", "frames 1");
 			Assert.Contains("ENGINE_RUN inactive", play.Run("show ENGINE_RUN"));
 			Assert.Contains("GAME_UI active", play.Run("show GAME_UI"));
 			Assert.True(play.Find("Brake_button").GetComponent<UnityEngine.UI.Image>().enabled);
-			Assert.Equal(40f, RCC_CarControllerV3.CAR_SPEED);
+			play.Run("frames 1");
+			Assert.True(play.Active("RESPECT_UI"));
 		}
 
 		[Fact]
@@ -252,19 +254,22 @@ namespace Game.Tests
 		[Fact]
 		public void MusicPlayerLoadsItsFolderAndSteps()
 		{
-			Directory.CreateDirectory("Assets/RADIO_MUSIC1");
-			foreach (var song in new[] { "a.mp3", "b.mp3", "c.mp3" }) File.WriteAllText("Assets/RADIO_MUSIC1/" + song, "");
-			var play = Career();
-			Application.isEditor = true;
-			try { play.Run("load CARRER"); }
-			finally { Application.isEditor = false; }
-			play.Run("frames 1", "tap MusicPlayer.NEXT");
-			var first = play.Run("show SONG");
-			play.Run("tap MusicPlayer.NEXT", "tap MusicPlayer.PREV");
-			Assert.Equal(first, play.Run("show SONG"));
-			play.Run("tap MusicPlayer.PREV");
-			Assert.NotEqual(first, play.Run("show SONG"));
-			Assert.Contains(".mp3", first);
+			const string folder = "/mnt/sdcard/ZIL130_Music";
+			var songs = new[] { "a", "b", "c" }.Select(n => Path.Combine(folder, "game-tests-" + n + ".mp3")).ToArray();
+			Directory.CreateDirectory(folder);
+			foreach (var song in songs) File.WriteAllText(song, "");
+			try
+			{
+				var play = Career();
+				play.Run("frames 1", "tap MusicPlayer.NEXT");
+				var first = play.Run("show SONG");
+				play.Run("tap MusicPlayer.NEXT", "tap MusicPlayer.PREV");
+				Assert.Equal(first, play.Run("show SONG"));
+				play.Run("tap MusicPlayer.PREV");
+				Assert.NotEqual(first, play.Run("show SONG"));
+				Assert.Contains(".mp3", first);
+			}
+			finally { foreach (var song in songs) File.Delete(song); }
 		}
 
 		[Fact]

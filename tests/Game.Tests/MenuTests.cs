@@ -158,12 +158,12 @@ namespace Game.Tests
 		{
 			var play = new Play("MENU", "int\tFIRST_LAUNCH\t1", "int\tCARRER\t1", "int\tPLAYER_MONEY\t5000");
 			play.Run("tap MENU_MANAGER.OPEN_CARRER", "frames 1", "tap CARRER_MANAGER.OPEN_GARAGE", "frames 1");
-			Assert.Contains("text=\"8000 Rub\"", play.Run("show SKIN_PRICE"));
+			Assert.Contains("text=\"8000 Rub\"", play.Run("show SKIN_TILE_PRICE"));
 			play.Run("tap SKIN_.SELECT", "frames 1");
-			Assert.Contains("interactable=False", play.Run("show BUY_SKIN_TILE_BUTTON"));
+			Assert.Contains("interactable=False", play.Run("show SKIN_TILE_BUY"));
 			GAME.PLAYER_MONEY = 9000;
 			play.Run("frames 1");
-			Assert.Contains("interactable=True", play.Run("show BUY_SKIN_TILE_BUTTON"));
+			Assert.Contains("interactable=True", play.Run("show SKIN_TILE_BUY"));
 		}
 
 		[Fact]

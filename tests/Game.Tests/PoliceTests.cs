@@ -159,9 +159,9 @@ namespace Game.Tests
 		public void BarrierInViewAndFearBarCompletesItsMission()
 		{
 			var play = new Play("CARRER", "int\tZADANIE_0\t1");
-			play.Run("frames 1");
+			play.Run("move ZIL130_MAIN 100 0 100", "move BARRIER 100 0 130", "frames 1");
 			Assert.True(BARRIER_CONTROL.visible);
-			play.Run("move BARRIER 0 0 -30", "frames 1");
+			play.Run("move BARRIER 100 0 70", "frames 1");
 			Assert.False(BARRIER_CONTROL.visible);
 			MISSION_MANAGER.CURRENT_ZADANIE = 1;
 			play.Find("ZADANIE_1").SetActive(true);

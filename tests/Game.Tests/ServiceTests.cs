@@ -68,7 +68,9 @@ namespace Game.Tests
 			Assert.Equal(10f, BENZIN_SERVICE.BLOW_, 1);
 			Assert.Null(play.Find("GAS_STATION"));
 			Assert.InRange(SHTRAF.OBJ_STRAF_, 2500, 3499);
-			Assert.True(play.Find("GAS_STATION_MAN").GetComponent<Animation>().isPlaying);
+			var man = play.Find("GAS_STATION_MAN").GetComponent<Animation>();
+			Assert.True(man.isPlaying);
+			Assert.Equal("death", man.clip.name);
 			play.Run("drive 0", "frames 1", "stay Colliders BENZIN");
 			Assert.False(play.Active("UI_STOP_ENGINE"));
 			DPS_PATRUL.IN_VIEW_ZONE = false;
@@ -126,12 +128,17 @@ namespace Game.Tests
 			play.Run("tap CTO_SERVICE.REPAIR_PAGE");
 			Assert.True(play.Active("CTO_REPAIR_UI"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.COLORS_PAGE", "frames 1");
-			Assert.Contains("\"6000 Rub\"", play.Run("show CTO_SKIN_PRICE"));
+			Assert.Contains("\"6000 Rub\"", play.Run("show CTO_SKIN_TILE_PRICE"));
 			play.Run("tap SKIN_.SELECT", "frames 1");
-			Assert.Contains("interactable=False", play.Run("show CTO_BUY_BUTTON"));
+			Assert.Contains("interactable=False", play.Run("show CTO_SKIN_TILE_BUY"));
 			GAME.PLAYER_MONEY = 7000;
 			play.Run("frames 1");
-			Assert.Contains("interactable=True", play.Run("show CTO_BUY_BUTTON"));
+			Assert.Contains("interactable=True", play.Run("show CTO_SKIN_TILE_BUY"));
+			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.ACCSES_PAGE", "frames 1");
+			Assert.Contains("\"2000 Rub\"", play.Run("show CTO_ITEM_TILE_PRICE"));
+			play.Run("tap SKIN_.SELECT_ITEM", "frames 1");
+			Assert.Equal(1, ACCSESUAR.chk);
+			Assert.Contains("interactable=True", play.Run("show CTO_ITEM_TILE_BUY"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.QUIT_");
 			Assert.False(play.Active("CTO_UI"));
 			Assert.True(play.Active("ENGINE_RUN"));
@@ -203,7 +210,7 @@ namespace Game.Tests
 		[Fact]
 		public void CompanyIsBoughtNamedShownAndItsDriversFired()
 		{
-			var play = Career("int\tPLAYER_MONEY\t80000", "int\tPLAYER_LEVEL\t3", "int\tDRIVER_1\t1", "string\tDRIVER_1_NAME\tIvan");
+			var play = Career("int\tPLAYER_MONEY\t80000", "int\tPLAYER_LEVEL\t3", "int\tDRIVER_1\t1", "string\tDRIVER_1_NAME\tIvan", "int\tDRIVER_1_XP\t7", "int\tDRIVER_1_MONEY\t3000");
 			Stop(play, "COMPANY_SERVICE", "COMPANY_SERVICE");
 			Assert.True(play.Active("MYCOMP_BUY_UI"));
 			Assert.Contains("interactable=True", play.Run("show COMPANY_BUY_BUTTON"));
@@ -214,6 +221,11 @@ namespace Game.Tests
 			Assert.Equal("Volga", PlayerPrefs.GetString("MY_COMPANY_NAME"));
 			Assert.Equal(1, GAME.MY_COMPANY);
 			Assert.Equal(1, PlayerPrefs.GetInt("COMPANY"));
+			play.Run("tap COMPANY_SERVICE.DRIVERS_OPEN");
+			Assert.True(play.Active("DRIVERS_UI"));
+			Assert.Contains("\"Ivan\"", play.Run("show DRIVER_NAME1"));
+			Assert.Contains("\"7 Years\"", play.Run("show DRIVER_XP1"));
+			Assert.Contains("\"3000 Rub\"", play.Run("show DRIVER_MONEY1"));
 			play.Run("tap COMPANY_SERVICE.DRIVER1_DELETE");
 			Assert.Equal(0, PlayerPrefs.GetInt("DRIVER_1"));
 			play.Restart("CARRER");

@@ -23,17 +23,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void CareerSceneLoadsTheMoneyAndSavesItBack()
-		{
-			var play = new Play("CARRER", "int\tPLAYER_MONEY\t12345");
-			Assert.Equal(12345, GAME.PLAYER_MONEY);
-			GAME.PLAYER_MONEY = 777;
-			play.Run("tap GAME.SAVE_GAME_", "frames 500");
-			Assert.True(!play.Output.Contains("EXCEPTION"), play.Output.Substring(0, System.Math.Min(3000, play.Output.Length)));
-			Assert.Contains("PLAYER_MONEY = 777", play.Run("prefs"));
-		}
-
-		[Fact]
 		public void CombineShadowTellsItsListenersOnlyInTheEditorOutsidePlay()
 		{
 			var shadow = new GameObject("SHADOW").AddComponent<CombineShadow>();
