@@ -334,9 +334,8 @@ public class COMPANY_SERVICE : MonoBehaviour {
 	
 	void ENTER_TO_COMPANY (){
 		MYCOMP_UI.SetActive(true);
-		// The money labels use the "Руб" suffix in every language.
-		Money_24.text = PlayerPrefs.GetInt("COMPANY_MONEY24") + " Руб";
-		Money_all.text = PlayerPrefs.GetInt("COMPANY_MONEY_ALL") + " Руб";
+		Money_24.text = PlayerPrefs.GetInt("COMPANY_MONEY24") + (GAME.LANGUAGE == "RUSSIAN" ? " Руб" : " Rub");
+		Money_all.text = PlayerPrefs.GetInt("COMPANY_MONEY_ALL") + (GAME.LANGUAGE == "RUSSIAN" ? " Руб" : " Rub");
 		GRUZ_all.text = string.Empty + PlayerPrefs.GetInt("COMPANY_GRUZ_ALL");
 		LICENSE.text = PlayerPrefs.GetInt("LICENSE") + " / 5";
 		if (GAME.LANGUAGE == "RUSSIAN"){

@@ -183,6 +183,9 @@ public class GAME : MonoBehaviour {
         MY_COMPANY=PlayerPrefs.GetInt("COMPANY");
         POLIROVKA_TYPE = PlayerPrefs.GetInt("POLIROVKA_TYPE");
         ANTI_DIRT = PlayerPrefs.GetFloat("ANTIDIRT");
+        ZIL_DIRT_ALPHA = PlayerPrefs.GetFloat("ZIL_MAIN_DIRT");
+        WHEELS_DIRT_ALPHA = PlayerPrefs.GetFloat("ZIL_WHEEL_DIRT");
+        KUZOV_DIRT_ALPHA = PlayerPrefs.GetFloat("ZIL_KUZOV_DIRT");
         //PLAYER DRIVE LICENSE
         PLAYER_LICENSE = PlayerPrefs.GetInt("LICENSE");
         //VIBRATE SETTINGS

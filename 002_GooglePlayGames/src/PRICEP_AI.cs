@@ -63,6 +63,12 @@ public class PRICEP_AI : MonoBehaviour
 
     private void Update()
     {
+        // The truck stopping while its hitch stands in a free trailer zone hitches the trailer.
+        if (PRICEP_INTRIGGER && RCC_CarControllerV3.CAR_SPEED < 1f)
+        {
+            PRICEP_ = true;
+        }
+
         if (PRICEP_)
         {
             // An inactive object gets no Update, so the zone stays hidden.

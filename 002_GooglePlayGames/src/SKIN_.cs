@@ -109,6 +109,51 @@ public class SKIN_ : MonoBehaviour
 	
 	}
  /// <summary>
+ /// The buy button: takes the chosen tile's price and saves the money and the tile as bought (1).
+ /// </summary>
+ public void BUY()
+ {
+	GAME.PLAYER_MONEY -= COST;
+	PlayerPrefs.SetInt("PLAYER_MONEY", GAME.PLAYER_MONEY);
+	PlayerPrefs.SetInt(KEY(), 1);
+	PlayerPrefs.Save();
+	REPAINT();
+ }
+
+ /// <summary>
+ /// The apply button: saves the chosen tile as applied (2). For a skin, the skin applied before goes
+ /// back to bought and CURRENT_SKIN keeps the new one.
+ /// </summary>
+ public void APPLY_()
+ {
+	if(IS_ITEM == false)
+	{
+		if(PlayerPrefs.GetInt("SKIN"+PlayerPrefs.GetInt("CURRENT_SKIN")) == 2)
+		{
+		PlayerPrefs.SetInt("SKIN"+PlayerPrefs.GetInt("CURRENT_SKIN"), 1);
+		}
+	PlayerPrefs.SetInt("CURRENT_SKIN", ID);
+	}
+	PlayerPrefs.SetInt(KEY(), 2);
+	PlayerPrefs.Save();
+	REPAINT();
+ }
+
+ // The saved state's key of the chosen tile: SKIN<ID>, or ITEM_<ID> on an accessory page.
+ string KEY()
+ {
+	return IS_ITEM ? "ITEM_"+ID : "SKIN"+ID;
+ }
+
+ void REPAINT()
+ {
+	foreach (GameObject ov in GameObject.FindGameObjectsWithTag("SKIN"))
+	{
+		ov.GetComponent<SKIN_>().UPD();
+	}
+ }
+
+ /// <summary>
  /// Rebuilds the tile's label and buttons from the saved state. Both buttons are disabled first, so
  /// only the states checked below can enable APPLY.
  /// </summary>

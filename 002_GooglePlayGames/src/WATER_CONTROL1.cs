@@ -6,4 +6,20 @@ using UnityEngine;
 public class WATER_CONTROL1 : MonoBehaviour {
 
 	public static bool IN_WATER1;
+
+	void OnTriggerEnter(Collider car2)
+	{
+		if(car2.gameObject.tag == "Player")
+		{
+			IN_WATER1 = true;
+		}
+	}
+
+	void OnTriggerExit(Collider car2)
+	{
+		if(car2.gameObject.tag == "Player")
+		{
+			IN_WATER1 = false;
+		}
+	}
 }

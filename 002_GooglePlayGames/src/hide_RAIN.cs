@@ -6,4 +6,20 @@ using UnityEngine;
 public class hide_RAIN : MonoBehaviour {
 
 	public static int HIDE_R;
+
+	void OnTriggerEnter(Collider car2)
+	{
+		if(car2.gameObject.tag == "Player")
+		{
+			HIDE_R = 1;
+		}
+	}
+
+	void OnTriggerExit(Collider car2)
+	{
+		if(car2.gameObject.tag == "Player")
+		{
+			HIDE_R = 0;
+		}
+	}
 }

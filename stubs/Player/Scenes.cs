@@ -178,6 +178,10 @@ namespace Player
 		{
 			var truck = LevelTruck();
 			Zone("PRICEP_TRIGGER", new Vector3(0, 0, -4), new Vector3(1, 1, 1), truck);
+			// The trailer's zone: the hitch stopping in it hitches the trailer, and the zone hides.
+			var trailer = Zone("PRICEP_ZONE", new Vector3(0, 0, 60), new Vector3(6, 4, 12));
+			trailer.Add<PRICEP_TRIGGER>();
+			trailer.Add<PRICEP_AI>();
 			Obj("PARING_MANAGER").Add<PARING_MANAGER>();
 			Zone("PARKING_FINISH", new Vector3(0, 0, 120), new Vector3(6, 5, 12)).Add<PARKING_FINISH>();
 			Obj("AI_ZIL").Add<NIGHTMODE_AIZIL>();
@@ -204,6 +208,8 @@ namespace Player
 				race.SEASON_1_LEVELS[id] = Obj("RACING_LEVEL" + id, race.SEASON_1, false);
 				Checkpoints(race.SEASON_1_LEVELS[id], 3);
 			}
+			// A roof over the road of a rain level.
+			Zone("ROOF", new Vector3(0, 0, 100), new Vector3(20, 8, 40), race.SEASON_1_LEVELS[2]).Add<hide_RAIN>();
 			race.PAUSE_UI = Obj("PAUSE_UI", active: false);
 			race.PAUSE_MAIN = Obj("PAUSE_MAIN", race.PAUSE_UI);
 			for (int i = 1; i <= 3; i++) Obj("Colliders" + i + "_AI", Obj("AI_ZIL" + i)).Add<BoxCollider>();
@@ -375,13 +381,14 @@ namespace Player
 			mp3.source = mp3.gameObject.Add<AudioSource>();
 			mp3.RADIO = radio.RADIO_OBJ = Obj("RADIO_OBJ", ui, false);
 
-			// A speed camera (limit 60) and its warning zone, a deep water, and a hint on the road.
+			// A speed camera (limit 60) and its warning zone, a water with its deep part, and a hint on the road.
 			var radar = Zone("RADAR", new Vector3(500, 0, 900), new Vector3(10, 5, 10)).Add<RADAR_>();
 			radar.RADAR_SPEED = 60;
 			radar.SHTRAF_WINDOW = Obj("SHTRAF_WINDOW", canvas, false);
 			radar.SHTRAF_WINDOW.Add<SHTRAF>().YOU_SPEED = Obj("RADAR_YOU_SPEED", radar.SHTRAF_WINDOW).Add<UnityEngine.UI.Text>();
 			Zone("RADAR_ZONE", new Vector3(500, 0, 800), new Vector3(30, 5, 200)).Add<RADAR_DIST>().RADAR_SPEED = 60;
 			Zone("WATER", new Vector3(800, 28, 900), new Vector3(40, 10, 40)).Add<WATER_CONTROL>();
+			Zone("DEEP_WATER", new Vector3(800, 30, 900), new Vector3(10, 10, 10)).Add<WATER_CONTROL1>();
 			Zone("HINT", new Vector3(100, 0, 100), new Vector3(10, 5, 10)).Add<HINT_>().HINT_TYPE_ = "CTO";
 			Services(canvas);
 			Cargo(canvas, events, truck);

@@ -308,6 +308,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void DeepWaterKeepsTheSplashAboveTheSurface()
+		{
+			var play = Career();
+			play.Run("move ZIL130_MAIN 800 31 900", "drive 10", "frames 1", "enter Colliders DEEP_WATER", "stay Colliders WATER");
+			Assert.True(WATER_CONTROL.IN_WATER);
+			play.Run("move ZIL130_MAIN 800 33 900", "stay Colliders WATER");
+			Assert.True(WATER_CONTROL.IN_WATER);
+			play.Run("exit Colliders DEEP_WATER", "stay Colliders WATER");
+			Assert.False(WATER_CONTROL.IN_WATER);
+		}
+
+		[Fact]
 		public void CareerGoalsScreenCountsTheGoalsReached()
 		{
 			var play = new Play("MENU", "int\tFIRST_LAUNCH\t1", "int\tCARRER\t1", "int\tPLAYER_LEVEL\t15", "int\tPLAYER_KILOMETER_ALL\t1000");

@@ -50,7 +50,10 @@ namespace Game.Tests
 			var play = Menu("PARKING", "int\tFIRST_LAUNCH\t1", "int\tPARKING3\t1", "int\tPARKING_MEDAL3\t4", "int\tPARKING20\t1", "int\tPARKING_MEDAL20\t4");
 			play.Run("tap PARKING3:PARKING_LEVELS.LOAD_LEVEL", "frames 1", "drive 0", "frames 1", "stay Colliders PARKING_FINISH", "frames 2");
 			Assert.Contains("scene PARKING", play.Run("scene"));
-			PRICEP_AI.PRICEP_ = true;
+			play.Run("drive 5", "frames 1", "stay PRICEP_TRIGGER PRICEP_ZONE", "frames 1");
+			Assert.True(play.Active("PRICEP_ZONE"));
+			play.Run("drive 0", "frames 2");
+			Assert.False(play.Active("PRICEP_ZONE"));
 			play.Run("stay Colliders PARKING_FINISH", "frames 2");
 			Assert.Contains("scene MENU", play.Run("scene"));
 			Assert.Equal(1, PlayerPrefs.GetInt("PARKING_MEDAL3"));
@@ -98,6 +101,18 @@ namespace Game.Tests
 			play.Run("tap RACING_MANAGMENT.REALLY_RESTART_", "tap RACING_MANAGMENT.REALLY_RESTART_YES", "frames 1");
 			Assert.Contains("scene RACING", play.Run("scene"));
 			Assert.True(play.Active("START_UI"));
+		}
+
+		[Fact]
+		public void RainIsHiddenUnderARoof()
+		{
+			var play = Menu("RACING", "int\tFIRST_LAUNCH\t1", "int\tPARKING_MEDAL20\t1", "int\tRACING2\t1");
+			play.Run("tap RACING2:RACING_LEVELS.LOAD_LEVEL", "frames 2");
+			Assert.True(play.Active("RAIN"));
+			play.Run("enter Colliders ROOF", "frames 1");
+			Assert.False(play.Active("RAIN"));
+			play.Run("exit Colliders ROOF", "frames 1");
+			Assert.True(play.Active("RAIN"));
 		}
 
 		[Fact]

@@ -154,16 +154,33 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void SkinAndItemTilesShowTheirPriceAndTheBuyButtonFollowsTheMoney()
+		public void SkinsAndItemsAreBoughtWhenAffordableAndApplied()
 		{
-			var play = new Play("MENU", "int\tFIRST_LAUNCH\t1", "int\tCARRER\t1", "int\tPLAYER_MONEY\t5000");
+			var play = new Play("MENU", "int\tFIRST_LAUNCH\t1", "int\tCARRER\t1", "int\tPLAYER_MONEY\t5000", "int\tCURRENT_SKIN\t-1");
 			play.Run("tap MENU_MANAGER.OPEN_CARRER", "frames 1", "tap CARRER_MANAGER.OPEN_GARAGE", "frames 1");
 			Assert.Contains("text=\"8000 Rub\"", play.Run("show SKIN_TILE_PRICE"));
-			play.Run("tap SKIN_.SELECT", "frames 1");
+			play.Run("tap SKIN_TILE:SKIN_.SELECT", "frames 1");
 			Assert.Contains("interactable=False", play.Run("show SKIN_TILE_BUY"));
-			GAME.PLAYER_MONEY = 9000;
+			GAME.PLAYER_MONEY = 20000;
 			play.Run("frames 1");
 			Assert.Contains("interactable=True", play.Run("show SKIN_TILE_BUY"));
+			play.Run("tap SKIN_TILE:SKIN_.BUY");
+			Assert.Equal(12000, PlayerPrefs.GetInt("PLAYER_MONEY"));
+			Assert.Contains("text=\"Purchased\"", play.Run("show SKIN_TILE_PRICE"));
+			Assert.Contains("interactable=True", play.Run("show SKIN_TILE_APPLY"));
+			play.Run("tap SKIN_TILE:SKIN_.APPLY_");
+			Assert.Contains("text=\"Applied\"", play.Run("show SKIN_TILE_PRICE"));
+			play.Run("tap SKIN_TILE2:SKIN_.SELECT", "tap SKIN_TILE2:SKIN_.BUY", "tap SKIN_TILE2:SKIN_.APPLY_");
+			Assert.Contains("text=\"Applied\"", play.Run("show SKIN_TILE2_PRICE"));
+			Assert.Contains("text=\"Purchased\"", play.Run("show SKIN_TILE_PRICE"));
+			Assert.Equal(3, PlayerPrefs.GetInt("CURRENT_SKIN"));
+			play.Run("tap ITEM_TILE:SKIN_.SELECT_ITEM", "tap ITEM_TILE:SKIN_.BUY");
+			Assert.Equal(4000, PlayerPrefs.GetInt("PLAYER_MONEY"));
+			Assert.Contains("text=\"Purchased\"", play.Run("show ITEM_TILE_PRICE"));
+			play.Run("tap ITEM_TILE:SKIN_.APPLY_");
+			Assert.Equal(2, PlayerPrefs.GetInt("ITEM_1"));
+			Assert.Contains("text=\"Applied\"", play.Run("show ITEM_TILE_PRICE"));
+			Assert.Contains("text=\"Applied\"", play.Run("show SKIN_TILE2_PRICE"));
 		}
 
 		[Fact]

@@ -103,6 +103,17 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void WashCleansTheSavedDirt()
+		{
+			var play = Career("float\tZIL_MAIN_DIRT\t1", "float\tZIL_WHEEL_DIRT\t1", "float\tZIL_KUZOV_DIRT\t0.5", "int\tPLAYER_MONEY\t5000");
+			Stop(play, "WASH", "WASH_SERVICE");
+			play.Run("tap WASH_SERVICE_.Start_WASH", "frames 100", "tap GAME.SAVE_GAME_");
+			Assert.Equal(0.89f, PlayerPrefs.GetFloat("ZIL_MAIN_DIRT"), 2);
+			Assert.Equal(0.89f, PlayerPrefs.GetFloat("ZIL_WHEEL_DIRT"), 2);
+			Assert.Equal(0.39f, PlayerPrefs.GetFloat("ZIL_KUZOV_DIRT"), 2);
+		}
+
+		[Fact]
 		public void WashStartStaysOffWithTooLittleMoney()
 		{
 			var play = Career("int\tPLAYER_MONEY\t300");
@@ -139,6 +150,9 @@ namespace Game.Tests
 			play.Run("tap SKIN_.SELECT_ITEM", "frames 1");
 			Assert.Equal(1, ACCSESUAR.chk);
 			Assert.Contains("interactable=True", play.Run("show CTO_ITEM_TILE_BUY"));
+			play.Run("tap SKIN_.BUY");
+			Assert.Equal(5000, GAME.PLAYER_MONEY);
+			Assert.Contains("\"Purchased\"", play.Run("show CTO_ITEM_TILE_PRICE"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.QUIT_");
 			Assert.False(play.Active("CTO_UI"));
 			Assert.True(play.Active("ENGINE_RUN"));
@@ -221,6 +235,7 @@ namespace Game.Tests
 			Assert.Equal("Volga", PlayerPrefs.GetString("MY_COMPANY_NAME"));
 			Assert.Equal(1, GAME.MY_COMPANY);
 			Assert.Equal(1, PlayerPrefs.GetInt("COMPANY"));
+			Assert.Contains(" Rub\"", play.Run("show Money_24"));
 			play.Run("tap COMPANY_SERVICE.DRIVERS_OPEN");
 			Assert.True(play.Active("DRIVERS_UI"));
 			Assert.Contains("\"Ivan\"", play.Run("show DRIVER_NAME1"));
