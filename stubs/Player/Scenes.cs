@@ -440,6 +440,7 @@ namespace Player
 			var barrier = Obj("BARRIER");
 			barrier.transform.position = new Vector3(0, 0, 30);
 			barrier.Add<MeshRenderer>();
+			barrier.Add<BoxCollider>().size = new Vector3(6, 1, 0.5f);
 			barrier.Add<CHECK_BARREIR>();
 		}
 
@@ -541,6 +542,7 @@ namespace Player
 			var rig = Zone("WASH_RIG", new Vector3(1826, 10, 1490), new Vector3(6, 6, 6)).Add<wash_control>();
 			rig.ROL3 = Obj("ROL3", rig.gameObject);
 			rig.ROL3.Add<wah_roll_y>().enabled = false;
+			rig.ROL3.Add<BoxCollider>();
 			Zone("WASH_CAMERA", new Vector3(1826, 10, 1490), new Vector3(8, 6, 8)).Add<WASH_CAM_TRIGGER>();
 
 			var cto = Zone("CTO", new Vector3(2125, 9, 1545), new Vector3(15, 5, 15)).Add<CTO_SERVICE>();

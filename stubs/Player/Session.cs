@@ -60,6 +60,7 @@ namespace Player
 				case "enter": Contact("OnTriggerEnter", w[1], w[2]); break;
 				case "stay": Contact("OnTriggerStay", w[1], w[2]); break;
 				case "exit": Contact("OnTriggerExit", w[1], w[2]); break;
+				case "collide": Collide(w[1], w[2], w[3]); break;
 				case "type": Named(w[1]).GetComponent<InputField>().text = line.Substring(line.IndexOf(w[1]) + w[1].Length).Trim(); break;
 				case "slide": Named(w[1]).GetComponent<Slider>().value = float.Parse(w[2], CultureInfo.InvariantCulture); break;
 				case "toggle": { var t = Named(w[1]).GetComponent<Toggle>(); t.isOn = !t.isOn; break; }
@@ -75,6 +76,7 @@ namespace Player
 					break;
 				case "drive": Truck().DriveSpeed = float.Parse(w[1], CultureInfo.InvariantCulture); break;
 				case "move": Named(w[1]).transform.position = new Vector3(F(w[2]), F(w[3]), F(w[4])); break;
+				case "turn": Named(w[1]).transform.eulerAngles = new Vector3(F(w[2]), F(w[3]), F(w[4])); break;
 				case "load": Start(w[1]); break;
 				case "quit": Application.Quit(); break;
 				default: throw new ArgumentException("unknown command " + w[0]);
@@ -102,6 +104,18 @@ namespace Player
 			var collider = Named(objectName).GetComponent<Collider>() ?? throw new ArgumentException(objectName + " has no collider");
 			var zone = Named(zoneName);
 			foreach (var m in zone.GetComponents<MonoBehaviour>()) World.Call(m, message, collider);
+		}
+
+		/// <summary>A collision contact of two objects' colliders: the scripts of each are told of the other's collider.</summary>
+		void Collide(string kind, string a, string b)
+		{
+			string message = kind switch { "enter" => "OnCollisionEnter", "stay" => "OnCollisionStay", "exit" => "OnCollisionExit", _ => throw new ArgumentException("collide enter|stay|exit") };
+			GameObject one = Named(a), other = Named(b);
+			foreach (var (self, them) in new[] { (one, other), (other, one) })
+			{
+				var collider = them.GetComponent<Collider>() ?? throw new ArgumentException(them.name + " has no collider");
+				foreach (var m in self.GetComponents<MonoBehaviour>()) World.Call(m, message, new Collision { collider = collider });
+			}
 		}
 
 		void Show(GameObject o)

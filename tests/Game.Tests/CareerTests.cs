@@ -308,6 +308,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void CrashIntoASolidObjectAboveThirtyFiveCountsTheAccidentAndLowersTheBody()
+		{
+			var play = Career("float\tKUZOV_LEVEL_\t1", "int\tDTP_ALL\t2");
+			play.Run("drive 20", "frames 1", "collide enter ZIL130_MAIN BARRIER", "drive 50", "frames 1", "collide enter ZIL130_MAIN RADAR", "frames 1");
+			Assert.Equal(2, GAME.DTP_ALL);
+			Assert.Equal(1f, DAMAGE_SYSTEM.KUZOV_LEVEL);
+			play.Run("collide enter ZIL130_MAIN BARRIER", "frames 1", "tap GAME.SAVE_GAME_");
+			Assert.Equal(3, PlayerPrefs.GetInt("DTP_ALL"));
+			Assert.Equal(0.95f, PlayerPrefs.GetFloat("KUZOV_LEVEL_"), 3);
+			DAMAGE_SYSTEM.KUZOV_LEVEL = 0.02f;
+			play.Run("collide enter ZIL130_MAIN BARRIER", "frames 1");
+			Assert.Equal(0f, DAMAGE_SYSTEM.KUZOV_LEVEL);
+		}
+
+		[Fact]
 		public void DeepWaterKeepsTheSplashAboveTheSurface()
 		{
 			var play = Career();

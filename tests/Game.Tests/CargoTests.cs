@@ -98,9 +98,7 @@ namespace Game.Tests
 		{
 			var play = Career("int\tZADANIE_0\t1", "int\tZADANIE_1\t1", "int\tFIRST_GRUZ\t1", "int\tPLAYER_MONEY\t10000");
 			TakeCargo(play, 5);
-			DAMAGE_SYSTEM.TURNTRUCK = 2;
-			play.Run("frames 200");
-			DAMAGE_SYSTEM.TURNTRUCK = 0;
+			play.Run("turn ZIL130_MAIN 0 0 180", "frames 200", "turn ZIL130_MAIN 0 0 0");
 			Assert.True(play.Active("CARGO_FALIED_UI"));
 			Assert.Equal(10000 - CARGO_MODE.MONEY / 2, GAME.PLAYER_MONEY);
 			Assert.Equal(0, GAME.CARGO_MODE);

@@ -156,6 +156,17 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void CrashInThePostsViewIsFined()
+		{
+			var play = new Play("CARRER", "int\tZADANIE_0\t1", "int\tRESPECT\t9", "int\tCURRENT_TIME\t2", "int\tPLAYER_MONEY\t5000");
+			Post(play);
+			play.Run("move ZIL130_MAIN 640 0 560", "drive 50", "frames 50", "collide enter ZIL130_MAIN BARRIER", "frames 50");
+			Assert.True(play.Active("PATRUL_SHTRAF"));
+			Assert.InRange(GAME.PLAYER_MONEY, 5000 - 3499, 5000 - 2500);
+			Assert.Equal(1, GAME.DTP_ALL);
+		}
+
+		[Fact]
 		public void BarrierInViewAndFearBarCompletesItsMission()
 		{
 			var play = new Play("CARRER", "int\tZADANIE_0\t1");
