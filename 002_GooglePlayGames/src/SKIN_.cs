@@ -108,6 +108,7 @@ public class SKIN_ : MonoBehaviour
 	}
 	
 	}
+
  /// <summary>
  /// The buy button: takes the chosen tile's price and saves the money and the tile as bought (1).
  /// </summary>
