@@ -129,9 +129,10 @@ public class SKIN_ : MonoBehaviour
  {
 	if(IS_ITEM == false)
 	{
-		if(PlayerPrefs.GetInt("SKIN"+PlayerPrefs.GetInt("CURRENT_SKIN")) == 2)
+		string BEFORE = "SKIN"+PlayerPrefs.GetInt("CURRENT_SKIN");
+		if(PlayerPrefs.GetInt(BEFORE) == 2)
 		{
-		PlayerPrefs.SetInt("SKIN"+PlayerPrefs.GetInt("CURRENT_SKIN"), 1);
+		PlayerPrefs.SetInt(BEFORE, 1);
 		}
 	PlayerPrefs.SetInt("CURRENT_SKIN", ID);
 	}

@@ -99,7 +99,7 @@ namespace Player
 		}
 
 		/// <summary>A shop tile (SKIN_ tagged "SKIN", a skin or with item an accessory) with its price, and its buy button, which CHECK_BUYUI keeps to the money, and apply button.</summary>
-		static SKIN_ Tile(string name, GameObject page, int id, int cost, bool item = false)
+		static void Tile(string name, GameObject page, int id, int cost, bool item = false)
 		{
 			var tile = Obj(name, page, tag: "SKIN").Add<SKIN_>();
 			tile.ID_ = id; tile.COST_ = cost; tile.IS_ITEM = item;
@@ -109,7 +109,6 @@ namespace Player
 			check.IS_ITEMS = true;
 			check.BUY = tile.BUY_;
 			tile.APPLY = Obj(name + "_APPLY", page).Add<UnityEngine.UI.Button>();
-			return tile;
 		}
 
 		/// <summary>A mode's panel: its season selector and three season pages of level buttons (IDs 0-20, 21-41, 42-61).</summary>
