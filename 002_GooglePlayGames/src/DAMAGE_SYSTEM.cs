@@ -37,25 +37,29 @@ public class DAMAGE_SYSTEM : MonoBehaviour {
 			if (KUZOV_LEVEL < 0) {
 				KUZOV_LEVEL = 0;
 			}
-			if (GAME.CARGO_MODE == 1) {
-				CARGO_CONTROL.DAMAGED = true;
-			}
 			CRASH_ = false;
 		}
 		CAR_LEVEL = (ENGINE_LEVEL + GEAR_LEVEL + BRAKE_LEVEL + LIGHTS_LEVEL + DVORN_LEVEL + RUL_LEVEL + KUZOV_LEVEL) / 7f;
 	}
 
 	/// <summary>
-	/// A crash: a solid object hit faster than 35 counts one accident. A police post in view fines it
-	/// 2500 to 3499, as long as no fine screen is pending.
+	/// A crash: a solid object hit faster than 35 counts one accident and damages the cargo. A police
+	/// post in view fines it 2500 to 3499, as long as no fine screen is pending; during a chase the
+	/// same range is added to the chase penalty.
 	/// </summary>
 	void OnCollisionEnter (Collision hit) {
 		if (hit.collider.isTrigger == false & RCC_CarControllerV3.CAR_SPEED > 35) {
 			GAME.DTP_ALL++;
 			CRASH_ = true;
+			if (GAME.CARGO_MODE == 1) {
+				CARGO_CONTROL.DAMAGED = true;
+			}
 			if (DPS_PATRUL.IN_VIEW_ZONE == true & DPS_PATRUL.SHOW_SHTRAF_UI == false) {
 				SHTRAF.DTP_ += Random.Range (2500, 3500);
 				DPS_PATRUL.SHOW_SHTRAF_UI = true;
+			}
+			if (DPS_PATRUL.CHASE == true) {
+				DPS_FALIED.DTP_ += Random.Range (2500, 3500);
 			}
 		}
 	}

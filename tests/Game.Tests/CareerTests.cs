@@ -318,8 +318,15 @@ namespace Game.Tests
 			Assert.Equal(3, PlayerPrefs.GetInt("DTP_ALL"));
 			Assert.Equal(0.95f, PlayerPrefs.GetFloat("KUZOV_LEVEL_"), 3);
 			DAMAGE_SYSTEM.KUZOV_LEVEL = 0.02f;
+			GAME.CARGO_MODE = 1;
 			play.Run("collide enter ZIL130_MAIN BARRIER", "frames 1");
 			Assert.Equal(0f, DAMAGE_SYSTEM.KUZOV_LEVEL);
+			Assert.True(CARGO_CONTROL.DAMAGED);
+			// A shot raises the cargo damage itself: the body step that follows does not raise it again.
+			CARGO_CONTROL.DAMAGED = false;
+			DAMAGE_SYSTEM.CRASH_ = true;
+			play.Run("frames 1");
+			Assert.False(CARGO_CONTROL.DAMAGED);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -100,9 +101,12 @@ namespace Game.Tests
 			var play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9", "int\tPLAYER_MONEY\t10000", "int\tCURRENT_TIME\t2");
 			play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 515", "frames 2");
 			Assert.True(play.Find("POLICE_CAR").GetComponent<RCC_AICarController>().enabled);
-			play.Run("drive 20", "frames 1", "move ZIL130_MAIN 1500 0 795", "enter COLLIDER_PLAYER2 RED_LIGHT", "drive 0", "move ZIL130_MAIN 600 0 515", "frames 600");
+			play.Run("drive 20", "frames 1", "move ZIL130_MAIN 1500 0 795", "enter COLLIDER_PLAYER2 RED_LIGHT", "drive 50", "frames 1", "collide enter ZIL130_MAIN BARRIER", "drive 0", "move ZIL130_MAIN 600 0 515", "frames 600");
 			Assert.True(play.Active("DPS_FALIED"));
-			Assert.InRange(GAME.PLAYER_MONEY, 10000 - 499, 10000 - 200);
+			Assert.InRange(DPS_FALIED.DTP_, 2500, 3499);
+			Assert.Equal(DPS_FALIED.DTP_ + " Rub", play.Find("DTP").GetComponent<Text>().text);
+			Assert.Equal("-" + (10000 - GAME.PLAYER_MONEY) + " Rub", play.Find("ITOG").GetComponent<Text>().text);
+			Assert.InRange(GAME.PLAYER_MONEY, 10000 - 499 - 3499, 10000 - 200 - 2500);
 			Assert.Null(play.Find("DPS_POST(Clone)"));
 			play.Run("tap DPS_FALIED.CLOSE_");
 			Assert.Equal(1.1f, Time.timeScale);
