@@ -22,4 +22,10 @@ public class hide_RAIN : MonoBehaviour {
 			HIDE_R = 0;
 		}
 	}
+
+	// No exit contact comes when the level unloads with the truck under the roof.
+	void OnDestroy()
+	{
+		HIDE_R = 0;
+	}
 }

@@ -570,8 +570,11 @@ namespace Player
 			company.NAME_FIELD = Obj("COMPANY_NAME_FIELD", canvas);
 			company.NAME_FIELD.Add<UnityEngine.UI.InputField>();
 			company.DRIVERS_UI = Obj("DRIVERS_UI", canvas, false);
+			// Each driver's slot (DRn_OBJ) holds that row's four texts.
+			var slots = Enumerable.Range(1, 5).Select(n => Obj("DR" + n + "_OBJ", company.DRIVERS_UI)).ToArray();
+			for (int n = 1; n <= 5; n++) typeof(COMPANY_SERVICE).GetField("DR" + n + "_OBJ").SetValue(company, slots[n - 1]);
 			foreach (var column in new[] { "DRIVER_NAME", "DRIVER_XP", "DRIVER_MONEY", "DRIVER_STATUS" })
-				typeof(COMPANY_SERVICE).GetField(column).SetValue(company, Enumerable.Range(1, 5).Select(n => Obj(column + n, company.DRIVERS_UI)).ToArray());
+				typeof(COMPANY_SERVICE).GetField(column).SetValue(company, Enumerable.Range(1, 5).Select(n => Obj(column + n, slots[n - 1])).ToArray());
 			var sign = Obj("COMPANY_SIGN_NAME", company.gameObject, false);
 			Obj("COMPANY_SIGN", company.gameObject).Add<COMPANY_ACTIVE>().NAME1 = sign;
 			Obj("COMPANY_NAME_TEXT", sign).Add<COMPANY_NAME_TEXTMESH>();

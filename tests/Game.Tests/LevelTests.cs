@@ -106,12 +106,16 @@ namespace Game.Tests
 		[Fact]
 		public void RainIsHiddenUnderARoof()
 		{
-			var play = Menu("RACING", "int\tFIRST_LAUNCH\t1", "int\tPARKING_MEDAL20\t1", "int\tRACING2\t1");
+			var play = Menu("RACING", "int\tFIRST_LAUNCH\t1", "int\tPARKING_MEDAL20\t1", "int\tRACING2\t1", "int\tRACING5\t1");
 			play.Run("tap RACING2:RACING_LEVELS.LOAD_LEVEL", "frames 2");
 			Assert.True(play.Active("RAIN"));
 			play.Run("enter Colliders ROOF", "frames 1");
 			Assert.False(play.Active("RAIN"));
 			play.Run("exit Colliders ROOF", "frames 1");
+			Assert.True(play.Active("RAIN"));
+			// Left from the pause menu under the roof: the next rain level rains.
+			play.Run("enter Colliders ROOF", "key Escape", "tap RACING_MANAGMENT.REALLY_MENU_", "tap RACING_MANAGMENT.REALLY_MENU_YES", "frames 2");
+			play.Run("tap MENU_MANAGER.OPEN_RACING", "frames 1", "tap RACING5:RACING_LEVELS.LOAD_LEVEL", "frames 2");
 			Assert.True(play.Active("RAIN"));
 		}
 

@@ -243,6 +243,7 @@ namespace Game.Tests
 			Assert.Contains("\"3000 Rub\"", play.Run("show DRIVER_MONEY1"));
 			play.Run("tap COMPANY_SERVICE.DRIVER1_DELETE");
 			Assert.Equal(0, PlayerPrefs.GetInt("DRIVER_1"));
+			Assert.False(play.Active("DRIVER_NAME1"));
 			play.Restart("CARRER");
 			Assert.True(play.Active("COMPANY_SIGN_NAME"));
 			Assert.Contains("\"Volga\"", play.Run("show COMPANY_NAME_TEXT"));
