@@ -334,14 +334,16 @@ public class COMPANY_SERVICE : MonoBehaviour {
 	
 	void ENTER_TO_COMPANY (){
 		MYCOMP_UI.SetActive(true);
-		Money_24.text = PlayerPrefs.GetInt("COMPANY_MONEY24") + (GAME.LANGUAGE == "RUSSIAN" ? " Руб" : " Rub");
-		Money_all.text = PlayerPrefs.GetInt("COMPANY_MONEY_ALL") + (GAME.LANGUAGE == "RUSSIAN" ? " Руб" : " Rub");
 		GRUZ_all.text = string.Empty + PlayerPrefs.GetInt("COMPANY_GRUZ_ALL");
 		LICENSE.text = PlayerPrefs.GetInt("LICENSE") + " / 5";
 		if (GAME.LANGUAGE == "RUSSIAN"){
+		Money_24.text = PlayerPrefs.GetInt("COMPANY_MONEY24") + " Руб";
+		Money_all.text = PlayerPrefs.GetInt("COMPANY_MONEY_ALL") + " Руб";
 		welcome_text2.text = "Транспортная компания \"" + PlayerPrefs.GetString("MY_COMPANY_NAME") + "\"";
 		welcome_text.text = "Здравствуйте директор! Ваша трансортная компания \"" + PlayerPrefs.GetString("MY_COMPANY_NAME") + "\" в вашем распоряжении!";
 		}else{
+		Money_24.text = PlayerPrefs.GetInt("COMPANY_MONEY24") + " Rub";
+		Money_all.text = PlayerPrefs.GetInt("COMPANY_MONEY_ALL") + " Rub";
 		welcome_text2.text = "Transport company\n \"" + PlayerPrefs.GetString("MY_COMPANY_NAME") + "\"";
 		welcome_text.text = "Hello Director! Your transport company \"" + PlayerPrefs.GetString("MY_COMPANY_NAME") + "\" at your disposal!";
 		}

@@ -19,7 +19,7 @@ public class RCC_CarControllerV3 : MonoBehaviour
 	public float speed => engineRunning && handbrakeInput < 0.5f ? DriveSpeed : 0f;
 
 	/// <summary>The truck the player drives in the scene, or null.</summary>
-	public static RCC_CarControllerV3 Player => World.Objects.Select(o => o.GetComponent<RCC_CarControllerV3>()).FirstOrDefault(c => c != null && c.PlayerTruck);
+	public static RCC_CarControllerV3 Player => World.Objects.SelectMany(o => o.GetComponents<RCC_CarControllerV3>()).FirstOrDefault(c => c.PlayerTruck);
 
 	void Update()
 	{

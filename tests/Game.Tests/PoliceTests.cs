@@ -166,6 +166,7 @@ namespace Game.Tests
 			Post(play);
 			play.Run("move ZIL130_MAIN 640 0 560", "drive 50", "frames 50", "collide enter ZIL130_MAIN BARRIER", "frames 50");
 			Assert.True(play.Active("PATRUL_SHTRAF"));
+			Assert.Contains("\"Car crash\"", play.Run("show SHTRAF_NAME"));
 			Assert.InRange(GAME.PLAYER_MONEY, 5000 - 3499, 5000 - 2500);
 			Assert.Equal(1, GAME.DTP_ALL);
 		}

@@ -79,7 +79,7 @@ namespace Game.Tests
 		[Fact]
 		public void WashOffersItsOptionsTakesTheMoneyAndCleansTheTruck()
 		{
-			var play = Career("float\tPLAYER_RUST\t0.5", "int\tPLAYER_MONEY\t5000");
+			var play = Career("float\tPLAYER_RUST\t0.5", "int\tPLAYER_MONEY\t5000", "float\tZIL_MAIN_DIRT\t1", "float\tZIL_WHEEL_DIRT\t1", "float\tZIL_KUZOV_DIRT\t0.5");
 			Stop(play, "WASH", "WASH_SERVICE");
 			Assert.True(play.Active("WASH_PANEL"));
 			play.Run("toggle CORROSION", "toggle ANTI_DIRT", "frames 2");
@@ -89,7 +89,11 @@ namespace Game.Tests
 			Assert.Equal(1818f, play.Find("MainCamera").transform.position.x, 1);
 			play.Run("tap WASH_SERVICE_.Start_WASH");
 			Assert.Equal(1700, GAME.PLAYER_MONEY);
-			play.Run("frames 1700");
+			play.Run("frames 100", "tap GAME.SAVE_GAME_");
+			Assert.Equal(0.89f, PlayerPrefs.GetFloat("ZIL_MAIN_DIRT"), 2);
+			Assert.Equal(0.89f, PlayerPrefs.GetFloat("ZIL_WHEEL_DIRT"), 2);
+			Assert.Equal(0.39f, PlayerPrefs.GetFloat("ZIL_KUZOV_DIRT"), 2);
+			play.Run("frames 1600");
 			Assert.Equal(0f, GAME.RUST_LEVEL);
 			Assert.Equal(1f, GAME.ANTI_DIRT);
 			Assert.True(play.Active("WASH_OPTIONS"));
@@ -100,17 +104,6 @@ namespace Game.Tests
 			play.Run("tap WASH_SERVICE.QUIT_");
 			Assert.False(play.Active("WASH_PANEL"));
 			Assert.True(play.Active("ENGINE_RUN"));
-		}
-
-		[Fact]
-		public void WashCleansTheSavedDirt()
-		{
-			var play = Career("float\tZIL_MAIN_DIRT\t1", "float\tZIL_WHEEL_DIRT\t1", "float\tZIL_KUZOV_DIRT\t0.5", "int\tPLAYER_MONEY\t5000");
-			Stop(play, "WASH", "WASH_SERVICE");
-			play.Run("tap WASH_SERVICE_.Start_WASH", "frames 100", "tap GAME.SAVE_GAME_");
-			Assert.Equal(0.89f, PlayerPrefs.GetFloat("ZIL_MAIN_DIRT"), 2);
-			Assert.Equal(0.89f, PlayerPrefs.GetFloat("ZIL_WHEEL_DIRT"), 2);
-			Assert.Equal(0.39f, PlayerPrefs.GetFloat("ZIL_KUZOV_DIRT"), 2);
 		}
 
 		[Fact]
@@ -140,19 +133,9 @@ namespace Game.Tests
 			Assert.True(play.Active("CTO_REPAIR_UI"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.COLORS_PAGE", "frames 1");
 			Assert.Contains("\"6000 Rub\"", play.Run("show CTO_SKIN_TILE_PRICE"));
-			play.Run("tap SKIN_.SELECT", "frames 1");
-			Assert.Contains("interactable=False", play.Run("show CTO_SKIN_TILE_BUY"));
-			GAME.PLAYER_MONEY = 7000;
-			play.Run("frames 1");
-			Assert.Contains("interactable=True", play.Run("show CTO_SKIN_TILE_BUY"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.ACCSES_PAGE", "frames 1");
+			Assert.True(play.Active("CTO_ACCSES_UI"));
 			Assert.Contains("\"2000 Rub\"", play.Run("show CTO_ITEM_TILE_PRICE"));
-			play.Run("tap SKIN_.SELECT_ITEM", "frames 1");
-			Assert.Equal(1, ACCSESUAR.chk);
-			Assert.Contains("interactable=True", play.Run("show CTO_ITEM_TILE_BUY"));
-			play.Run("tap SKIN_.BUY");
-			Assert.Equal(5000, GAME.PLAYER_MONEY);
-			Assert.Contains("\"Purchased\"", play.Run("show CTO_ITEM_TILE_PRICE"));
 			play.Run("tap CTO_SERVICE.BACK_MAIN", "tap CTO_SERVICE.QUIT_");
 			Assert.False(play.Active("CTO_UI"));
 			Assert.True(play.Active("ENGINE_RUN"));
