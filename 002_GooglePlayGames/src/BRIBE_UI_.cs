@@ -34,6 +34,7 @@ void OnEnable()
 {
         Success = false;
         money = 0;
+        chance = 0;
         CNANCE_.GetComponent<Text>().text = "" + chance + " %";
         PERCENT_.GetComponent<Image>().fillAmount = 0;
         if (GAME.LANGUAGE == "RUSSIAN") { MONEY_.GetComponent<Text>().text = "" + money + " руб"; } else { MONEY_.GetComponent<Text>().text = "" + money + " Rub"; }

@@ -14,9 +14,9 @@ public class CHANGE_CAR : MonoBehaviour
 
 	void OnTriggerEnter(Collider car2)
 	{
-		// A "Player2" collider triggers at any speed. A "Player" collider triggers only above
-		// speed 30 and only while HIT is 0.
-		if ((car2.gameObject.tag == "Player2") || (car2.gameObject.tag == "Player" && RCC_CarControllerV3.CAR_SPEED > 30 && HIT == 0))  
+		// A "Player2" collider triggers at any speed, a "Player" collider only above speed 30;
+		// either only while HIT is 0.
+		if (((car2.gameObject.tag == "Player2") || (car2.gameObject.tag == "Player" && RCC_CarControllerV3.CAR_SPEED > 30)) && HIT == 0)  
 		{
 			//считаем сколько разбито машин за миссию 
 			MISSION_CONTROL.DESTROYED_CARS++;

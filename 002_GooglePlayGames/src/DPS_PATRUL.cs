@@ -126,9 +126,10 @@ public class DPS_PATRUL : MonoBehaviour
         {
             DPS_IN_ZONE = false;
             // Escaping the trigger while chased counts as an escape: achievement, respect gain and
-            // a short search time.
+            // a short search time; the chase bar is hidden.
             if (CHASE == true)
             {
+                CHASE_UI.SetActive(false);
                 if (Social.localUser.authenticated)
                 {
                     Social.ReportProgress("ACHIEVEMENT_ID_PLACEHOLDER", 100.0, (bool success) =>
@@ -346,8 +347,8 @@ public class DPS_PATRUL : MonoBehaviour
             CHASE_UI_PERCENT.GetComponent<Image>().fillAmount = CHASE_PERCENT;
             // A full bar is caught: slow motion, a sound after 0.3 and a colour effect; when the
             // timer passes 1 (about half a real second at the 2x rate) time nearly stops and the
-            // fines screen opens.
-            if (CHASE_PERCENT > 0.99f)
+            // fines screen opens. Once the timer runs, the catch goes on even if the bar drains.
+            if ((CHASE_PERCENT > 0.99f) | (falied_timer > 0f))
             {
                 CHASE_UI.SetActive(false);
                 Time.timeScale = 0.2f;
@@ -403,9 +404,11 @@ public class DPS_PATRUL : MonoBehaviour
                     }
                 }
             }
-            // Beyond 250 units the chase is escaped: respect rises and the post is removed.
+            // Beyond 250 units the chase is escaped: respect rises, the bar is hidden and the post
+            // is removed.
             if (distance > 250f)
             {
+                CHASE_UI.SetActive(false);
                 DPS_SERVICE_.DPS_SEARCH_TIME = 1f;
                 GAME.RESPECT++;
                 GAME.SHOW_RESPECT = true;

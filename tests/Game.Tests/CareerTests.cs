@@ -204,6 +204,9 @@ namespace Game.Tests
 			play.Run("enter Colliders PHOTO_POINT2", "frames 1");
 			Assert.Equal(1, PlayerPrefs.GetInt("ZADANIE_18"));
 			Assert.True(MISSION_MANAGER.COMPLETE);
+			play.Find("ZADANIE_19").SetActive(true);
+			play.Run("enter COLLIDER_PLAYER2 MISSION_CAR", "enter COLLIDER_PLAYER2 MISSION_CAR");
+			Assert.Equal(1, MISSION_CONTROL.DESTROYED_CARS);
 		}
 
 		[Fact]

@@ -79,7 +79,9 @@ namespace Game.Tests
 			Assert.False(DPS_PATRUL.CHASE);
 			Assert.False(play.Active("DPS_SERVICE"));
 			GAME.RESPECT = 1;
-			play.Run("tap DPS_SERVICE_.STOP_ENGINE", "tap DPS_SERVICE_.BRIBE_UI_SHOW", "tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.BRIBE_ACCEPT", "tap DPS_SERVICE_.CHECK_BRIBE");
+			play.Run("tap DPS_SERVICE_.STOP_ENGINE", "tap DPS_SERVICE_.BRIBE_UI_SHOW");
+			Assert.Equal("0 %", play.Find("BRIBE_UI").GetComponent<BRIBE_UI_>().CNANCE_.text);
+			play.Run("tap BRIBE_UI_.RIGHT_", "tap BRIBE_UI_.BRIBE_ACCEPT", "tap DPS_SERVICE_.CHECK_BRIBE");
 			Assert.Equal(3000, GAME.PLAYER_MONEY);
 			Assert.True(DPS_PATRUL.CHASE);
 			Assert.InRange(DPS_FALIED.CARGO_, 5000, 7999);
@@ -101,7 +103,10 @@ namespace Game.Tests
 			var play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9", "int\tPLAYER_MONEY\t10000", "int\tCURRENT_TIME\t2");
 			play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 515", "frames 2");
 			Assert.True(play.Find("POLICE_CAR").GetComponent<RCC_AICarController>().enabled);
-			play.Run("drive 20", "frames 1", "move ZIL130_MAIN 1500 0 795", "enter COLLIDER_PLAYER2 RED_LIGHT", "drive 50", "frames 1", "collide enter ZIL130_MAIN BARRIER", "drive 0", "move ZIL130_MAIN 600 0 515", "frames 600");
+			play.Run("drive 20", "frames 1", "move ZIL130_MAIN 1500 0 795", "enter COLLIDER_PLAYER2 RED_LIGHT", "drive 50", "frames 1", "collide enter ZIL130_MAIN BARRIER", "drive 0", "move ZIL130_MAIN 600 0 515");
+			for (int i = 0; i < 600 && Time.timeScale != 0.2f; i++) play.Run("frames 1");
+			// Caught with the bar full: driving off now no longer stops the catch.
+			play.Run("move ZIL130_MAIN 600 0 560", "frames 300");
 			Assert.True(play.Active("DPS_FALIED"));
 			Assert.InRange(DPS_FALIED.DTP_, 2500, 3499);
 			Assert.Equal(DPS_FALIED.DTP_ + " Rub", play.Find("DTP").GetComponent<Text>().text);
@@ -123,8 +128,11 @@ namespace Game.Tests
 			for (int run = 0; run < 3 && block == null; run++)
 			{
 				play = Stopped("int\tZADANIE_0\t1", "int\tRESPECT\t9");
-				play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 900", "frames 60");
+				play.Run("tap DPS_SERVICE_.OTMENA", "move ZIL130_MAIN 600 0 515", "frames 60");
+				Assert.True(GameObject.Find("Canvas/EVENTS/DPS_CHASE").activeSelf);
+				play.Run("move ZIL130_MAIN 600 0 900", "frames 60");
 				Assert.Equal(10, GAME.RESPECT);
+				Assert.False(GameObject.Find("Canvas/EVENTS/DPS_CHASE").activeSelf);
 				Assert.Equal(1f, DPS_SERVICE_.DPS_SEARCH_TIME, 1);
 				Assert.Null(play.Find("DPS_POST(Clone)"));
 				play.Run("frames 1");
