@@ -228,8 +228,8 @@ public class MusicPlayer : MonoBehaviour
             
 
                 // When the current clip ends, or none was started, this advances to the next clip
-                // and plays it, looping the folder.
-                if (!gameObject.GetComponent<AudioSource>().isPlaying)
+                // and plays it, looping the folder; with no clips loaded it waits.
+                if (!gameObject.GetComponent<AudioSource>().isPlaying & clips.Count > 0)
                 {
             Seek(SeekDirection.Forward);
 			PlayCurrent();
@@ -241,8 +241,8 @@ public class MusicPlayer : MonoBehaviour
                 CURRENT = currentIndex +1;
 
                 // PLAY_PLEER = 1 is a one-shot request: restart from the first clip, then clear
-                // it.
-                if(RADIO_.PLAY_PLEER == 1)
+                // it. It waits while no clips are loaded.
+                if(RADIO_.PLAY_PLEER == 1 & ALL > 0)
                 {
                     currentIndex = 0;
                      PlayCurrent();

@@ -147,6 +147,8 @@ public void NEXT_BUTTON()
     RADIO_STATION_SEL = 1;
 	RADIO_STATION = RADIO_STATION + 1;
 	PLAYER_WINDOW.SetActive(false);
+	// Leaving slot 4 turns the player off; UPDATE_INFO turns it back on for slot 4.
+	RADIO_MANAGER.GetComponent<MusicPlayer>().enabled = false;
 	 // With the player enabled the cycle is -1,0,1,2,3,4 and then back to -1; without it, 3 wraps
 	 // straight to -1 and slot 4 is never reached.
 	 if(MP3_FUNCTION == 1){
@@ -179,6 +181,8 @@ public void PREV_BUTTON()
     RADIO_STATION_SEL = 1;
 	RADIO_STATION = RADIO_STATION - 1;
 	PLAYER_WINDOW.SetActive(false);
+	// Leaving slot 4 turns the player off; UPDATE_INFO turns it back on for slot 4.
+	RADIO_MANAGER.GetComponent<MusicPlayer>().enabled = false;
 	 if(MP3_FUNCTION == 1){
 	   // Stepping back from -1 wraps to 4 when the player is available, otherwise to 3.
 	   if(RADIO_STATION <= -2){

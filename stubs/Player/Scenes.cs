@@ -376,8 +376,9 @@ namespace Player
 				typeof(music).GetField(style + "Musics").SetValue(music, new Clips { clips = Blanks<AudioClip>(2, style + "_SONG_") });
 			foreach (var clip in new[] { music.ROCKMusics, music.RAPMusics, music.POPMusics, music.SHANSONMusics, music.ELECTROMusics }.SelectMany(c => c.clips))
 				clip.length = 180f;
-			var mp3 = Obj("MP3_PLAYER").Add<MusicPlayer>();
-			mp3.source = mp3.gameObject.Add<AudioSource>();
+			var mp3 = radio.RADIO_MANAGER.Add<MusicPlayer>();
+			mp3.source = music.audio1;
+			mp3.enabled = false;
 			mp3.RADIO = radio.RADIO_OBJ = Obj("RADIO_OBJ", ui, false);
 
 			// A speed camera (limit 60) and its warning zone, a water with its deep part, and a hint on the road.

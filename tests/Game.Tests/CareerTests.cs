@@ -249,6 +249,13 @@ namespace Game.Tests
 			Assert.Equal(0.5f, play.Find("RADIO_MANAGER").GetComponent<AudioSource>().volume, 3);
 			play.Run("tap RADIO_.NEXT_BUTTON", "frames 20");
 			Assert.Contains("ROCK_SONG_", play.Run("show SONG_TITLE"));
+			// Slot 4, the own-music player, is in the cycle once MP3_FUNCTION is 1; with no music found it waits.
+			RADIO_.MP3_FUNCTION = 1;
+			play.Run("tap RADIO_.PREV_BUTTON", "tap RADIO_.PREV_BUTTON", "frames 5");
+			Assert.True(play.Find("RADIO_MANAGER").GetComponent<MusicPlayer>().enabled);
+			Assert.DoesNotContain("EXCEPTION", play.Output);
+			play.Run("tap RADIO_.NEXT_BUTTON");
+			Assert.False(play.Find("RADIO_MANAGER").GetComponent<MusicPlayer>().enabled);
 			play.Run("tap RADIO_.STOP_BUTTON", "tap RADIO_.CLOSE_RADIO");
 			Assert.Contains("RADIO_MANAGER inactive", play.Run("show RADIO_MANAGER"));
 			Assert.Contains("RADIO_OBJ inactive", play.Run("show RADIO_OBJ"));
@@ -264,7 +271,8 @@ namespace Game.Tests
 			try
 			{
 				var play = Career();
-				play.Run("frames 1", "tap MusicPlayer.NEXT");
+				RADIO_.MP3_FUNCTION = 1;
+				play.Run("tap RADIO_.OPEN_RADIO", "tap RADIO_.PLAY_BUTTON", "tap RADIO_.PREV_BUTTON", "frames 1", "tap MusicPlayer.NEXT");
 				var first = play.Run("show SONG");
 				play.Run("tap MusicPlayer.NEXT", "tap MusicPlayer.PREV");
 				Assert.Equal(first, play.Run("show SONG"));
