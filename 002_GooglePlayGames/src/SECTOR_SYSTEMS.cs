@@ -55,6 +55,11 @@ public class SECTOR_SYSTEMS : MonoBehaviour
 		{
 			UNLOAD_MAP();
 		}
+		// Leaving again after a re-entry: the unload already pending from the first exit runs.
+		if(car.gameObject.tag == "Player2" &&  current_map_loaded == 2)
+		{
+			current_map_loaded = 1;
+		}
 	}
 	
 	

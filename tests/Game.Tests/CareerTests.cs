@@ -161,6 +161,8 @@ namespace Game.Tests
 			Assert.Contains("MAP_2", play.Run("scene"));
 			play.Run("frames 60");
 			Assert.DoesNotContain("MAP_2", play.Run("scene"));
+			play.Run("enter COLLIDER_PLAYER2 SECTOR_2", "exit COLLIDER_PLAYER2 SECTOR_2", "enter COLLIDER_PLAYER2 SECTOR_2", "exit COLLIDER_PLAYER2 SECTOR_2", "frames 2800");
+			Assert.DoesNotContain("MAP_2", play.Run("scene"));
 		}
 
 		[Fact]
