@@ -21,7 +21,8 @@ public class DYNAMIC_EVENT : MonoBehaviour
     }
     void OnTriggerEnter(Collider car2)
     {
-        if (car2.gameObject.tag == "Player2")
+        // A fired event is disabled, and rolls no more.
+        if (car2.gameObject.tag == "Player2" & enabled)
         {
             if (TREE)
             {

@@ -523,7 +523,8 @@ public class GAME : MonoBehaviour {
 				}
 			}
 			if (PLAYER_XP_ANTIC == 3) {
-                de_rnd = UnityEngine.Random.Range(0,1);
+                // Always gives the effect when PLAYER_XP_ANTIC is 3.
+                de_rnd = UnityEngine.Random.Range(1,2);
 				if(de_rnd == 1)
 				{
 					FX_.enabled = true;

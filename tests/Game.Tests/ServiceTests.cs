@@ -243,10 +243,16 @@ namespace Game.Tests
 		[Fact]
 		public void RoadEventsSpawnFireAndClear()
 		{
-			var play = Career("int\tEVENTS\t2");
+			var play = Career("int\tEVENTS\t2", "int\tPLAYER_XP_ANTIC\t3");
 			for (int i = 0; i < 100 && !play.Active("ROAD_EVENT_OBJ"); i++) play.Run("enter COLLIDER_PLAYER2 ROAD_EVENT");
 			Assert.True(play.Active("ROAD_EVENT_OBJ"));
 			Assert.True(DYNAMIC_EVENT.DYNAMIC_EVENT_);
+			play.Run("frames 1");
+			Assert.True(play.Find("GAME").GetComponent<GAME>().FX_.enabled);
+			play.Run("frames 100");
+			Assert.False(play.Find("GAME").GetComponent<GAME>().FX_.enabled);
+			for (int i = 0; i < 50; i++) play.Run("enter COLLIDER_PLAYER2 ROAD_EVENT");
+			Assert.False(DYNAMIC_EVENT.DYNAMIC_EVENT_);
 			for (int i = 0; i < 100 && play.Find("TREE_EVENT").GetComponent<DYNAMIC_EVENT>().enabled; i++) play.Run("enter COLLIDER_PLAYER2 TREE_EVENT");
 			Assert.Equal(500f, play.Find("TREE_EVENT").GetComponent<Rigidbody>().mass);
 			for (int i = 0; i < 100 && play.Find("GENERATED_EVENT(Clone)") == null; i++) play.Run("enter COLLIDER_PLAYER2 EVENT_GENERATOR", "exit COLLIDER_PLAYER2 EVENT_GENERATOR");
