@@ -28,9 +28,8 @@ public class RADAR_ : MonoBehaviour
                     // most once per scene load.
                     if (h == 0)
                     {
-                        // The anti-radar rolls again on every physics step while h is still 0. It
-                        // gives a 1-in-4 chance per step, so it mostly delays the fine rather than
-                        // avoiding it.
+                        // The anti-radar rolls once: a 1-in-4 chance of the fine, and h latches
+                        // either way, so a missed fine is not rolled again on the next step.
                         if (GAME.ANTIRADAR_ == 1)
                         {
                             rnd = Random.Range(0, 4);
@@ -39,13 +38,13 @@ public class RADAR_ : MonoBehaviour
                         {
                             rnd = 1;
                         }
+                        h = 1;
 
                         if (rnd == 1)
                         {
                             if (Social.localUser.authenticated) { Social.ReportProgress("ACHIEVEMENT_ID_PLACEHOLDER", 100.0, (bool success) => { }); }
 
                             GAME.RADAR_SPEED = RADAR_SPEED;
-                            h = 1;
                             CAM_EFFECT.SetActive(true);
                             AudioSource.PlayClipAtPoint(SND_EFFECT, Camera.main.transform.position);
                             if (SHTRAF_WINDOW.activeInHierarchy == false)

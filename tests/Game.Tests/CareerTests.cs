@@ -298,6 +298,11 @@ namespace Game.Tests
 			play.Run("move ZIL130_MAIN 500 0 790");
 			for (int i = 0; i < 20; i++) play.Run("stay Colliders RADAR_ZONE", "frames 1");
 			Assert.Contains("RADAR_LIGHT active", play.Run("show RADAR_LIGHT"));
+			// With the anti-radar, a camera that let the truck pass on its one roll fines no more.
+			GAME.ANTIRADAR_ = 1;
+			for (int i = 0; i < 50 && (i == 0 || play.Active("SHTRAF_WINDOW")); i++) play.Run("load CARRER", "drive 95", "frames 1", "stay Colliders RADAR");
+			for (int i = 0; i < 50; i++) play.Run("stay Colliders RADAR");
+			Assert.False(play.Active("SHTRAF_WINDOW"));
 		}
 
 		[Fact]
