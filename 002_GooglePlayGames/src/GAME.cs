@@ -593,7 +593,10 @@ public class GAME : MonoBehaviour {
     IEnumerator FORWARD_TIME()
     {
         yield return new WaitForSecondsRealtime(0.15f);
-        Time.timeScale = 0.0001f;
+        // A game resumed meanwhile (at 1.1) stays running.
+        if (Time.timeScale == 1f) {
+            Time.timeScale = 0.0001f;
+        }
     }
 
     /// <summary>

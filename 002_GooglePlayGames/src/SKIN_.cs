@@ -44,11 +44,15 @@ public class SKIN_ : MonoBehaviour
 	ID = ID_;
 	this.gameObject.GetComponent<Image>().color = new Color (0.5f, 0.5f, 0.5f, 1f); 
 	
-	// For an accessory, APPLY is never disabled here, so it keeps whatever state an earlier
-	// selection left.
+	// As for a skin, APPLY is offered only for a bought accessory, whatever an earlier selection
+	// left.
 	if(PlayerPrefs.GetInt("ITEM_"+ID_) == 1)
 	{
 		APPLY.interactable = true;
+	}
+	else
+	{
+		APPLY.interactable = false;
 	}
 	
 	ACCSESUAR.chk = 1;

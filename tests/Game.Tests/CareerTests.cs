@@ -109,6 +109,8 @@ namespace Game.Tests
 			Assert.Contains("PHOTO_MODE1 inactive", play.Run("show PHOTO_MODE1"));
 			Assert.Contains("PAUSE_MAIN active", play.Run("show PAUSE_MAIN"));
 			Assert.Equal(-100f, colours.saturation);
+			play.Run("tap GAME.PEREMOTKA", "tap GAME.RESUME_GAME", "frames 8");
+			Assert.Equal(1.1f, Time.timeScale);
 		}
 
 		[Fact]
