@@ -21,7 +21,7 @@ public class BENZIN_SERVICE : MonoBehaviour {
     public Text BENZ_CUR_ALL;
     public Text STATUS;
     /// <summary>
-    /// Set to 1 while the player is at the station panel. It goes back to 0 when anything leaves
+    /// Set to 1 while the player is at the station panel. It goes back to 0 when the player leaves
     /// the trigger, and it keeps the stop-engine prompt hidden meanwhile.
     /// </summary>
     public static int V_ZAPRAVKE = 0;
@@ -293,9 +293,9 @@ public class BENZIN_SERVICE : MonoBehaviour {
         }
     }
     void OnTriggerExit(Collider car) {
-        V_ZAPRAVKE = 0;
-        ZAPR = -1;
         if (car.gameObject.tag == "Player") {
+            V_ZAPRAVKE = 0;
+            ZAPR = -1;
             // Leaving the station gives a 1 in 6 chance of a new litre price.
             cost_rnd = UnityEngine.Random.Range(0, 6);
             if (cost_rnd == 1) {

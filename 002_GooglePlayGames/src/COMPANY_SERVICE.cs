@@ -557,9 +557,9 @@ public class COMPANY_SERVICE : MonoBehaviour {
 	
 	
 	void OnTriggerExit(Collider car) {
-		V_COMPANY = 0;
 		if(car.gameObject.tag == "Player")
 		{
+		V_COMPANY = 0;
 		SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255f,255f,255f,0.9f);
 		SPR2.gameObject.GetComponent<SpriteRenderer>().color = new Color(255f,255f,255f,0.9f);
 		gameObject.GetComponent<SpriteRenderer>().color = new Color(255f,255f,255f,0.9f);

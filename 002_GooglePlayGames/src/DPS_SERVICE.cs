@@ -63,10 +63,10 @@ public class DPS_SERVICE : MonoBehaviour
     }
     void OnTriggerExit(Collider car)
     {
-        // Any collider leaving resets V_DPS, not only the player.
-        DPS_SERVICE_.V_DPS = 0;
+        // Only the player leaving resets V_DPS.
         if (car.gameObject.tag == "Player")
         {
+            DPS_SERVICE_.V_DPS = 0;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255f, 255f, 255f, 0.9f);
             SPR2.gameObject.GetComponent<SpriteRenderer>().color = new Color(255f, 255f, 255f, 0.9f);
             gameObject.GetComponent<SpriteRenderer>().color = new Color(255f, 255f, 255f, 0.9f);

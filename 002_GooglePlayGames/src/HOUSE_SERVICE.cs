@@ -253,14 +253,13 @@ public class HOUSE_SERVICE : MonoBehaviour
     }
 
     /// <summary>
-    /// V_HOUSE is cleared when any collider leaves, before the Player tag is checked.
+    /// V_HOUSE is cleared when the player leaves.
     /// </summary>
     private void OnTriggerExit(Collider car)
     {
-        V_HOUSE = 0;
-
         if (car.gameObject.tag == "Player")
         {
+            V_HOUSE = 0;
             read_info = false;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             SPR2.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);

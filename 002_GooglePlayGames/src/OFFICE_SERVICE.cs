@@ -13,8 +13,8 @@ public class OFFICE_SERVICE : MonoBehaviour
     public GameObject player;
 
     /// <summary>
-    /// Static so other scripts can read it; 1 while the office UI is open, 0 otherwise. Exiting the
-    /// trigger resets it for any collider, not only the player.
+    /// Static so other scripts can read it; 1 while the office UI is open, 0 otherwise. The player
+    /// exiting the trigger resets it.
     /// </summary>
     public static int V_OFFICE;
     public GameObject UI_STOP_ENGINE;
@@ -690,9 +690,9 @@ search_time = 0;
 
     void OnTriggerExit(Collider car)
     {
-        V_OFFICE = 0;
         if (car.gameObject.tag == "Player")
         {
+            V_OFFICE = 0;
             // Unity Color takes 0-1 components; values above 1 are not clamped here, so this gives
             // white with 0.9 alpha.
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255f, 255f, 255f, 0.9f);

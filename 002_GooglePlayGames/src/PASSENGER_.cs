@@ -58,10 +58,10 @@ public class PASSENGER_ : MonoBehaviour
     }
     void OnTriggerExit(Collider car)
     {
-        // This resets for any collider leaving, before the tag check, not only the player.
-        PASSENGER_SERVICE.V_PASSENGER = 0;
+        // Only the player leaving resets this.
         if (car.gameObject.tag == "Player")
         {
+            PASSENGER_SERVICE.V_PASSENGER = 0;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             SPR2.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);

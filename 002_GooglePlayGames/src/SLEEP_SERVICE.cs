@@ -371,14 +371,14 @@ public class SLEEP_SERVICE : MonoBehaviour
 
     }
     /// <summary>
-    /// Parking state is reset for any collider leaving, before the player tag check.
+    /// Parking state is reset when the player leaves.
     /// </summary>
     void OnTriggerExit(Collider car)
     {
-        V_STOYANKE = 0;
-        SLEEP = -1;
         if (car.gameObject.tag == "Player")
         {
+            V_STOYANKE = 0;
+            SLEEP = -1;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             SPR2.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);

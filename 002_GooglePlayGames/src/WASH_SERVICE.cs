@@ -107,10 +107,10 @@ public class WASH_SERVICE : MonoBehaviour
 
     private void OnTriggerExit(Collider car)
     {
-        // Reset before the tag check, so any collider leaving clears it.
-        V_WASH = 0;
+        // Only the player leaving clears it.
         if (car.gameObject.tag == "Player")
         {
+            V_WASH = 0;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             SPR2.gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
             gameObject.GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.9f);
