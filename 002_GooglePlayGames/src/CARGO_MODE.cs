@@ -164,7 +164,7 @@ public Image BRAKE_BUTTON;
           {
                 GameObject NEWFINISH = Instantiate(FINISH); 
                 FINISH_POS = GameObject.Find("BASE_POS");
-                int vibor_finish = Random.Range(0,1);
+                int vibor_finish = Random.Range(0,2);
                 if(vibor_finish == 0)
                 {
                  FINISH_POS.transform.localPosition = new Vector3(-82, -28.7f, -65.1f); 

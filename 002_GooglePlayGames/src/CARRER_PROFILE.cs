@@ -18,8 +18,8 @@ public class CARRER_PROFILE : MonoBehaviour
 	public AudioClip CREATE_CLIP;
 
 	/// <summary>
-	/// Set once a field is submitted with text and never cleared here, so emptying the field later
-	/// does not lock the create button again.
+	/// Set once a field is submitted with text and cleared only when the wizard opens again, so
+	/// emptying the field later does not lock the create button again.
 	/// </summary>
 	bool NOMER;
 	bool NOMER2;
@@ -62,8 +62,8 @@ public class CARRER_PROFILE : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame. The button is only ever switched on here, never off, so it stays usable
-	/// once both fields are done.
+	/// Runs every frame. The button is only ever switched on here, and off by OnEnable, so it stays
+	/// usable once both fields are done.
 	/// </summary>
 	void Update () 
 	{
@@ -181,6 +181,10 @@ public class CARRER_PROFILE : MonoBehaviour
 			// END_NOMER2.
 			PlayerPrefs.SetString("NOMER", "SELNETO89");
 			PlayerPrefs.SetString("REGION", "18");
+			// The plate is back to its default, so both fields must be submitted again.
+			NOMER = false;
+			NOMER2 = false;
+			CREATE_BUTTON.interactable = false;
 			PlayerPrefs.SetFloat("R_COLOR", 0f);
 			PlayerPrefs.SetFloat("G_COLOR", 0.68f);
 			PlayerPrefs.SetFloat("B_COLOR", 1f);

@@ -10,7 +10,7 @@ public class LOADING_HINTS : MonoBehaviour
 //=============================================================
 {
 	/// <summary>
-	/// Index of the chosen tip. The tip lines below cover every value from 0 to 51.
+	/// Index of the chosen tip. The tip lines below cover every value from 0 to 53.
 	/// </summary>
 	private int RND;
 
@@ -20,10 +20,10 @@ public class LOADING_HINTS : MonoBehaviour
 /// </summary>
 void OnEnable()
     {
-    // The int overload of Random.Range excludes its upper bound, so this yields 0..51, which is 52
+    // The int overload of Random.Range excludes its upper bound, so this yields 0..53, which is 54
     // tips. A new tip needs both a new branch and this bound raised by one. Otherwise its index is
     // never drawn.
-    RND = Random.Range(0,52);
+    RND = Random.Range(0,54);
 
     // Every branch follows one pattern. An exact "RUSSIAN" match gets the Russian text, and any
     // other GAME.LANGUAGE value, including null, falls to English. The Text component must be on
@@ -43,7 +43,7 @@ void OnEnable()
     if (RND == 12) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: С хорошей репутацией, ДПС будет останавливать вас реже! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: With a good reputation, the DPS will stop you less often! ";}}
     if (RND == 13) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Взяв груз у мафии, будьте аккуратны! Дорожный патруль постарается вас задержать! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Taking the cargo from the mafia, be careful! The road patrol will try to stop you! ";}}        
     if (RND == 14) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Патрульный вертолет, заметив вас снова обявит вас в розыск! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: The patrol helicopter, having noticed you again, will oblige you to search! ";}}        
-    if (RND == 14) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Чтобы быстрей снизить уровень розыска, смените номер! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: To quickly reduce the level of search, change the number! ";}}        
+    if (RND == 52) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Чтобы быстрей снизить уровень розыска, смените номер! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: To quickly reduce the level of search, change the number! ";}}        
     if (RND == 15) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Смените стиль грузовика! В СТО вас ждет огромный выбор скинов, наклеек и цветов!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Change the style of the truck! Service Station you will find a huge selection of skins, stickers and colors! ";}}
     if (RND == 16) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Смените шины в СТО, чтобы улучшить управление грузовиком! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Change the tires in the Service Station to improve the management of the truck! ";}}
     if (RND == 17) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Ищите книги истории ЗИЛ-130 по всему округу! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Look for the history books ZIL-130 around the whole district! ";}}
@@ -63,7 +63,7 @@ void OnEnable()
     if (RND == 31) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Доставьте груз без повреждений, чтобы получить шанс на лицензию!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Deliver the cargo without damage to get a license!";}}        
     if (RND == 32) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Поймала полиция с нелегальным грузом? Получите навык взятка, чтобы избежать ареста!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Caught the police with illegal cargo? Get a bribe to avoid arrest!";}}
     if (RND == 33) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Следите за уровнем воды! Утопив грузовик, вы провалите доставку груза!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Watch the water level! Drowning the truck, you fail delivery of the сargo!";}}        
-    if (RND == 33) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Надоел режим карьера? В игре есть множество других режимов! Попробуйте все!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Tired of a career mode? There are many other modes in the game! Try it all!";}}
+    if (RND == 53) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Надоел режим карьера? В игре есть множество других режимов! Попробуйте все!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Tired of a career mode? There are many other modes in the game! Try it all!";}}
     if (RND == 34) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: В игре есть Фото режим, делайте красивые фотографии и отправляйте друзьям!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: The game has a Photo mode, take beautiful photos and send to friends!";}}        
     if (RND == 35) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Вы всегда можете посмотреть цели игры в главном меню!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: You can always see the goals of the game in the main menu!";}}           
     if (RND == 36) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: При повышении уровня вождения, вам открываются все новые и новые виды груза!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: With an increase in the level of driving, you will discover more and more types of cargo!";}}
@@ -81,8 +81,8 @@ void OnEnable()
     if (RND == 48) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Понравилась игра, но знаете как сделать ее еще лучше? Напишите нам! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Like the game, but do you know how to make it even better? Write to us!";}}
     if (RND == 49) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Появилась ржавчина? Пора посетить одну из моек! ";} else {gameObject.GetComponent<Text>().text = "Tip of the day: There was a rust? It's time to visit one of the washers!";}}
     if (RND == 50) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Понравилась игра? Посмотрите другие наши игры!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Did you like the game? Look at our other games too!";}}
-    // The highest index must stay one below the Random.Range bound above. Here 51 matches the
-    // bound of 52.
+    // The highest index must stay one below the Random.Range bound above. Here 53, given to two tips
+    // above, matches the bound of 54.
     if (RND == 51) {if (GAME.LANGUAGE == "RUSSIAN") {gameObject.GetComponent<Text>().text = "Совет дня: Надоело жать кнопку газ? В игре есть функция круиз-контроль!";} else {gameObject.GetComponent<Text>().text = "Tip of the day: Tired of pressing the gas button? The game has a cruise control function!";}}
      }
 
