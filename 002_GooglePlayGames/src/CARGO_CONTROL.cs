@@ -26,8 +26,8 @@ void Start()
     DAMAGED = false;
     if (IS_DRY == true)
     {
-        // Height follows the cargo: 100% gives 0.75 and 25% gives 0.
-        gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x, ((float)CARGO_MODE.CARGO_PERCENT) / 100 - 0.25f, gameObject.transform.localScale.z);
+        // Height follows the cargo: 100% gives 0.75, and 25% or less gives 0.
+        gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x, Mathf.Max(0f, ((float)CARGO_MODE.CARGO_PERCENT) / 100 - 0.25f), gameObject.transform.localScale.z);
     }
 }
 void Update()
@@ -70,7 +70,7 @@ void Update()
         }
         if (IS_DRY == true)
         {
-            gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x, ((float)CARGO_MODE.CARGO_PERCENT) / 100 - 0.25f, gameObject.transform.localScale.z);
+            gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x, Mathf.Max(0f, ((float)CARGO_MODE.CARGO_PERCENT) / 100 - 0.25f), gameObject.transform.localScale.z);
         }
     }
     DAMAGED = false;

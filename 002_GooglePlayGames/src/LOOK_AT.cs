@@ -27,6 +27,9 @@ void Start ()
 	     return;
 		 }
 	  posCam = PLAYER.transform.position - transform.position;
+	  // The first sample, as Update takes it: the distance, and the offset flattened to yaw.
+	  distance = posCam.magnitude;
+	  posCam.y = 0;
 	  // Gives each marker a random starting yaw so several markers don't all point the same way.
 	  gameObject.transform.localRotation = Quaternion.Euler(0, Random.Range(0,360), 0);
 	  // The marker stays hidden until the first distance sample in Update.
@@ -37,8 +40,7 @@ void Start ()
 private float distance;
 	 
 /// <summary>
-/// Until the first sampled frame, distance is still 0. So the marker turns from the first frame
-/// using the offset measured in Start.
+/// Until the first sampled frame, the marker uses the distance and offset measured in Start.
 /// </summary>
 void Update()	
 	      {        

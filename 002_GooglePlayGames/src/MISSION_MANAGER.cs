@@ -236,13 +236,14 @@ public class MISSION_MANAGER : MonoBehaviour
             }
            
 
+            // Green when ready, as the fuel bar below.
             if(DAMAGE_SYSTEM.CAR_LEVEL > 0.49f)
             {
-                podgotovka_UI_CAR.GetComponent<Image>().color = new Color(1,1,1,1);
+                podgotovka_UI_CAR.GetComponent<Image>().color = new Color(0,1,0,1);
             }
             else
             {
-                podgotovka_UI_CAR.GetComponent<Image>().color = new Color(0,1,0,1);
+                podgotovka_UI_CAR.GetComponent<Image>().color = new Color(1,1,1,1);
             }
             if(GAME.BENZIN_CURRENT > 99)
             {
@@ -306,9 +307,8 @@ public class MISSION_MANAGER : MonoBehaviour
                 COMPLETE = false;
                 ZADANINE_TIMER = 0;
 	        }
-
-
-                if(DAMAGE_SYSTEM.CAR_LEVEL < 0.5f || GAME.BENZIN_CURRENT < 100 )
+                // The first mission has started above, without the preparation check.
+                else if(DAMAGE_SYSTEM.CAR_LEVEL < 0.5f || GAME.BENZIN_CURRENT < 100 )
                 {
                     podgotovka_UI.SetActive(true);
                     // -99 puts the timer far below 10 so this branch does not reopen the panel.

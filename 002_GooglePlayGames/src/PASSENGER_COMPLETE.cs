@@ -119,7 +119,7 @@ public class PASSENGER_COMPLETE : MonoBehaviour
             }
             else if (comfort > 29)
             {
-                TEXT_ITOG.text = "Awesome driving, but a contract is an agreement! Here's your money!";
+                TEXT_ITOG.text = "Terrible driving, but a contract is an agreement! Here's your money!";
             }
             else if (comfort > 19)
             {

@@ -57,6 +57,7 @@ public class RACING_COMTROL : MonoBehaviour {
 
 		// The finish is reached when checkpoint equals this value.
 		need_checkpoint = CHECKPOINT_ALL;
+		checkpoint = 0;
 		CHECKPOINT_TEXT.GetComponent<Text>().text = "Чекпоинт "+checkpoint+" / "+CHECKPOINT_ALL;
 		mesto_current = 0;
 		POLOSA.GetComponent<Image>().fillAmount = 0;
@@ -64,7 +65,6 @@ public class RACING_COMTROL : MonoBehaviour {
 		checkpoint_AI2 = 0;
 		in_checkpoint = false;
 		in_finish = false;
-		checkpoint = 0;
 		start_race = true;
 
 		PLAYER.transform.rotation = Quaternion.Euler(0,angle,0);

@@ -22,8 +22,9 @@ public class RADAR_DIST : MonoBehaviour
         {
             if (RCC_CarControllerV3.CAR_SPEED > RADAR_SPEED)
             {
-                // The distance is refreshed every 10th frame; other frames reuse the last value.
-                if (Time.frameCount % 10 == 0)
+                // The distance is refreshed every 10th frame, and at once while none was taken;
+                // other frames reuse the last value.
+                if (Time.frameCount % 10 == 0 || dist == 0)
                 {
                     dist = Vector3.Distance(this.gameObject.transform.position,Camera.main.transform.position);
                 }

@@ -119,6 +119,7 @@ namespace UnityEngine
 	{
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
 		public static float Round(float f) => (float)Math.Round(f, MidpointRounding.ToEven);
+		public static float Max(float a, float b) => Math.Max(a, b);
 	}
 
 	public static class Random
