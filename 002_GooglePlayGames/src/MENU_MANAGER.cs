@@ -643,12 +643,14 @@ public class MENU_MANAGER : MonoBehaviour, IPermissionGrantedListener
         }
     }
     /// <summary>
-    /// Closes the cup panel and returns to the main menu, removing the blur.
+    /// Closes the cup panel and returns to the main menu, removing the blur. The menu music comes
+    /// back on, as a mode panel's close would do.
     /// </summary>
     public void CLOSE_KUBOK()
     {
         KUBOK_UI.SetActive(false);
         MAIN_MENU_UI.SetActive(true);
+        gameObject.GetComponent<AudioSource>().enabled = true;
         BLUR.enabled = false;
         BLUR2.enabled = false;
     }
