@@ -34,7 +34,7 @@ namespace ch.zentafen.Combine
         public void CallOnDelete()
         {
             // Fires only in the editor outside play mode; builds and play mode do nothing.
-            if ((Application.isEditor == true) && (!Application.isPlaying))
+            if (Application.isEditor && !Application.isPlaying)
             {
                 if (OnDelete != null)
                 {
