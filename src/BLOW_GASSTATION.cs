@@ -5,7 +5,6 @@ public class BLOW_GASSTATION : MonoBehaviour {
     public GameObject EXPLODE;
     int h = 0;
     void OnTriggerEnter(Collider car2) {
-        bool DPS_IS_HERE = true;
         // Fires only when the player enters faster than 35. h blocks a second trigger before
         // Destroy takes effect.
         if (car2.gameObject.tag == "Player" & h == 0 & RCC_CarControllerV3.CAR_SPEED > 35) {
@@ -22,7 +21,7 @@ public class BLOW_GASSTATION : MonoBehaviour {
             }
             // A police witness adds a 2500 to 3499 fine, but only while no fine screen is pending.
             // During a chase the same range is also added to the chase penalty.
-            if (DPS_PATRUL.IN_VIEW_ZONE == DPS_IS_HERE & DPS_PATRUL.SHOW_SHTRAF_UI == false) {
+            if (DPS_PATRUL.IN_VIEW_ZONE == true & DPS_PATRUL.SHOW_SHTRAF_UI == false) {
                 SHTRAF.OBJ_STRAF_ += UnityEngine.Random.Range(2500, 3500);
                 DPS_PATRUL.SHOW_SHTRAF_UI = true;
             }

@@ -32,7 +32,6 @@ void Start()
 }
 void Update()
 {
-    bool YES = true;
         // A TURNTRUCK of 2 empties the cargo.
         if (DAMAGE_SYSTEM.TURNTRUCK == 2)
         {
@@ -40,7 +39,7 @@ void Update()
         }
     // DAMAGED is set elsewhere and cleared at the end of each Update, so each time it is set costs
     // one frame of loss.
-    if(DAMAGED == YES & GAME.CARGO_MODE == 1)
+    if(DAMAGED == true & GAME.CARGO_MODE == 1)
         {
             if (TANKER == true)
             {

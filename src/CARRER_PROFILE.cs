@@ -67,9 +67,8 @@ public class CARRER_PROFILE : MonoBehaviour
 	/// </summary>
 	void Update () 
 	{
-		bool V = true;
 		// если разрешение на ввод имени равно 1 тогда..
-		if (NOMER2 == V & NOMER == V) 
+		if (NOMER2 == true & NOMER == true) 
 		{
 			// разрешаем нажатие кнопки ввода имени
 			CREATE_BUTTON.interactable = true;

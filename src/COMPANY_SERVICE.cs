@@ -62,12 +62,11 @@ public class COMPANY_SERVICE : MonoBehaviour {
 			
 			
 	void Update () {
-		bool temp = true;
 		// The report check runs only on frames whose count is a multiple of 300, so at most once
 		// every 300 frames. It also needs a pending new day, no blocking panel, an owned company
 		// and at least one hired driver. NEW_DAY is cleared below, so the report opens once per
 		// day.
-		if (Time.frameCount % 300 == 0 && NEW_DAY == temp && GAME.BLUR_UI == false && GAME.MY_COMPANY == 1 && driver_int > 0){
+		if (Time.frameCount % 300 == 0 && NEW_DAY == true && GAME.BLUR_UI == false && GAME.MY_COMPANY == 1 && driver_int > 0){
 			
 			REPORT_UI.SetActive(true);
 			// The integer Range excludes its upper bound, so each status is 0 or 1. DRIVERS_OPEN

@@ -379,8 +379,7 @@ public class DPS_SERVICE_ : MonoBehaviour
         DPS_UI.SetActive(false);
         BRIBE_UI.SetActive(false);
         DPS_PATRUL.CHASE = true;
-        bool qwe_ = true;
-        if (GAME.CARGO_MODE == 1 & CARGO_MODE.MAFIA_CARGO_ == qwe_)
+        if (GAME.CARGO_MODE == 1 & CARGO_MODE.MAFIA_CARGO_ == true)
         {
             DPS_FALIED.CARGO_ = Random.Range(5000, 8000);
             DPS_FALIED.DPS_CHASE_ = Random.Range(2000, 3000);

@@ -337,7 +337,6 @@ public class GAME : MonoBehaviour {
     }
     void  Start ()
     {
-		bool ET = true;
 
         //ЕСЛИ УПРАВЛЕНИЕ С ПОМОЩЬЮ КНОПОК
 	    if (  CONTROL_TYPE == 0 ) {
@@ -377,7 +376,7 @@ public class GAME : MonoBehaviour {
 		    INDICATORS_ACC.SetActive(true);
 		    }
 		//EFECT VIBRATE
-		if (VIBRATE == 1 & Application.isMobilePlatform == ET) {
+		if (VIBRATE == 1 & Application.isMobilePlatform == true) {
 			IntenseVibration.Instance.Vibrate(1, 0);
 		}
 
@@ -402,14 +401,13 @@ public class GAME : MonoBehaviour {
 
 	void   Update ()
     {
-        bool  ET = true;
         if (JOYSTICK_ENABLE == 1) {
 			UI_PLAYER.SetActive (false);
 			Brake_button.GetComponent<Image> ().enabled = false;
 		} 
 		// Runs once per scene instance, the first time the UI is active, because fs_show is never
 		// reset here. It applies the sensitivity settings and requests the first respect display.
-		if (UI.activeInHierarchy == ET & SHOW_RESPECT == false & (fs_show == false)) {
+		if (UI.activeInHierarchy == true & SHOW_RESPECT == false & (fs_show == false)) {
 			fs_show = true;
 			SHOW_RESPECT = true;
 			if (SPEED_CONTROl == 0.1f) {
@@ -432,7 +430,7 @@ public class GAME : MonoBehaviour {
 			// Leaving photo mode undoes OPEN_PHOTOMODE. The lights move back from z 3.55 to 1.93,
 			// the colliders are restored, the flare fade speed goes back to 1, and the pause menu
 			// is shown again.
-			if ((Input.GetKeyUp (KeyCode.Escape) || Input.GetButtonUp ("BACK")) & PHOTO_MODE1.activeInHierarchy == ET) {
+			if ((Input.GetKeyUp (KeyCode.Escape) || Input.GetButtonUp ("BACK")) & PHOTO_MODE1.activeInHierarchy == true) {
 				HUE_ = 0f;
 				SAT_ = 0f;
 				BRIGHT_ = 0f;
@@ -767,9 +765,8 @@ public class GAME : MonoBehaviour {
 	/// </summary>
 	void BLUR_UI_ ()
 	{
-		bool ET = true;
 		//ВКЛЮЧИТЬ АНИМАЦИЮ БЛЮРА UI
-		if (BLUR_UI == ET & BLUR_SIZE_ < 5) {
+		if (BLUR_UI == true & BLUR_SIZE_ < 5) {
 			BLUR.enabled = true;
 			Camera.main.GetComponent<GUILayer> ().enabled = false;
 			BLUR_SIZE_ += Time.deltaTime *6;
@@ -794,17 +791,16 @@ public class GAME : MonoBehaviour {
 	/// </summary>
 	public void SHOW_RESPECT_ ()
     {
-        bool  ET = true;
 
 		// The respect popup is hidden during missions, and any pending request to show it is
 		// dropped.
-		if (MISSION_MANAGER.IN_MISSION == ET & RESPECT_UI.activeInHierarchy == ET)            // выключение ивента во время миссиии!
+		if (MISSION_MANAGER.IN_MISSION == true & RESPECT_UI.activeInHierarchy == true)            // выключение ивента во время миссиии!
         {
 			SHOW_RESPECT = false;
 			RESPECT_UI.SetActive (false);
 		}
 
-        if (SHOW_RESPECT == ET  & RCC_CarControllerV3.CAR_SPEED > 5)
+        if (SHOW_RESPECT == true  & RCC_CarControllerV3.CAR_SPEED > 5)
         {
             resp_old = PlayerPrefs.GetInt("RESPECT");
 			if (resp_old > RESPECT) {

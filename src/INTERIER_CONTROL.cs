@@ -24,11 +24,10 @@ public class INTERIER_CONTROL : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-        bool mode = true;
 
         if(GAME.ANTIRADAR_ == 0)
         {
-            if(IS_ANTIRADAR == mode)
+            if(IS_ANTIRADAR == true)
             {
                 gameObject.SetActive(false);
             }
@@ -36,7 +35,7 @@ public class INTERIER_CONTROL : MonoBehaviour
 
         if (GAME.ANTIRADAR_ == 1)
         {
-            if (IS_ANTIRADAR == mode)
+            if (IS_ANTIRADAR == true)
             {
                 gameObject.SetActive(true);
             }

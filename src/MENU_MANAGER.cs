@@ -1305,9 +1305,8 @@ public class MENU_MANAGER : MonoBehaviour, IPermissionGrantedListener
     /// </summary>
     void CAMERA_ANIM()
     {
-        bool E = true;
 
-        if (!HISTORY_UI.activeInHierarchy && !CAMERA_3.activeInHierarchy && !BLUR.enabled && !BLUR2.enabled && MAIN_MENU_UI.activeInHierarchy == E)
+        if (!HISTORY_UI.activeInHierarchy && !CAMERA_3.activeInHierarchy && !BLUR.enabled && !BLUR2.enabled && MAIN_MENU_UI.activeInHierarchy == true)
             change_camera_animation += Time.deltaTime;
 
         if (change_camera_animation > 14)

@@ -214,7 +214,6 @@ public class MISSION_MANAGER : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        bool dt = true;
         // Once the last mission is saved as done, the manager stops updating for good.
         if(ZAD_23 == 1)
         {
@@ -262,7 +261,7 @@ public class MISSION_MANAGER : MonoBehaviour
             // frame.
             if(GAME.BENZIN_CURRENT > 100 &
             DAMAGE_SYSTEM.CAR_LEVEL > 0.5f &
-            PLAYER.GetComponent<RCC_CarControllerV3>().engineRunning == dt &
+            PLAYER.GetComponent<RCC_CarControllerV3>().engineRunning == true &
             BENZIN_SERVICE.V_ZAPRAVKE == 0 & SLEEP_SERVICE.V_STOYANKE == 0 &
             CTO_SERVICE.V_CTO == 0 & BASE_SERVICE.V_BASE == 0 &
             DPS_SERVICE_.V_DPS == 0 & MAFIA_SERVICE_.V_MAFIA == 0 &

@@ -13,7 +13,6 @@ public class NEW_ROAD : MonoBehaviour
 
     void OnTriggerEnter(Collider car2)
     {
-         bool dt = true;
       // create makes each trigger spawn only once, even if the player re-enters.
       if(car2.gameObject.tag == "Player" & create == false)
         {
@@ -70,7 +69,7 @@ public class NEW_ROAD : MonoBehaviour
                   tt.SetActive(true);
          
           }
-          else if(RND == 3 & TRAFFIC_MANAGMENT.TUNELPOINT == dt)
+          else if(RND == 3 & TRAFFIC_MANAGMENT.TUNELPOINT == true)
           {
               
                  TRAFFIC_MANAGMENT.TUNELPOINT = false;

@@ -34,9 +34,8 @@ public class PRICEP_AI : MonoBehaviour
 
     private void OnTriggerStay(Collider car)
     {
-        bool flag = true;
         // Only zones with DESABLE set block the truck, and only before a trailer is attached.
-        if (car.gameObject.tag == "Player" && !PRICEP_ && DESABLE == flag)
+        if (car.gameObject.tag == "Player" && !PRICEP_ && DESABLE)
         {
             DESABLE_ = true;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(1f, 0f, 0f, 0.6f);
@@ -49,8 +48,7 @@ public class PRICEP_AI : MonoBehaviour
 
     private void OnTriggerExit(Collider car)
     {
-        bool flag = true;
-        if (car.gameObject.tag == "Player" && DESABLE == flag)
+        if (car.gameObject.tag == "Player" && DESABLE)
         {
             DESABLE_ = false;
             SPR1.gameObject.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0.6f);
@@ -72,7 +70,7 @@ public class PRICEP_AI : MonoBehaviour
         if (PRICEP_)
         {
             // An inactive object gets no Update, so the zone stays hidden.
-            base.gameObject.SetActive(value: false);
+            gameObject.SetActive(false);
         }
     }
 }

@@ -137,11 +137,10 @@ public void STOP_BUTTON()
 
 public void NEXT_BUTTON()
 {
-    bool lol = true;
     SONG_NAME.GetComponent<Text>().text = "..........";
     // Non-short-circuit &, so GetComponent<music>() is evaluated even when the manager is
     // inactive. Switching does nothing while the radio is off.
-    if(RADIO_MANAGER.activeInHierarchy == lol & RADIO_MANAGER.GetComponent<music>().name != string.Empty){
+    if(RADIO_MANAGER.activeInHierarchy == true & RADIO_MANAGER.GetComponent<music>().name != string.Empty){
 	RADIO_MANAGER.GetComponent<music>().enabled = true;
 	AudioSource.PlayClipAtPoint(CLICK,Camera.main.transform.position);
     RADIO_STATION_SEL = 1;
@@ -173,9 +172,8 @@ public void NEXT_BUTTON()
 
 public void PREV_BUTTON()
 {
-    bool lol = true;
     SONG_NAME.GetComponent<Text>().text = "..........";
-    if(RADIO_MANAGER.activeInHierarchy == lol & RADIO_MANAGER.GetComponent<music>().name != string.Empty){
+    if(RADIO_MANAGER.activeInHierarchy == true & RADIO_MANAGER.GetComponent<music>().name != string.Empty){
     RADIO_MANAGER.GetComponent<music>().enabled = true;
     AudioSource.PlayClipAtPoint(CLICK,Camera.main.transform.position);
     RADIO_STATION_SEL = 1;

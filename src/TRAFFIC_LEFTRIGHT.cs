@@ -106,7 +106,6 @@ public class TRAFFIC_LEFTRIGHT : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool s = true;
 
 		// Runs the overtake check only on every 70th frame. OBG makes sure each car is counted
 		// only once.
@@ -159,7 +158,7 @@ public class TRAFFIC_LEFTRIGHT : MonoBehaviour {
 
 		// A honk within 60 units makes a free car move aside only once, because nned is never
 		// cleared. The z ranges pick the lane, and the middle lane picks a side at random.
-		if(RCC_MobileButtons.GUDOK_PLAY > 0 & isEmpty == s & !nned)
+		if(RCC_MobileButtons.GUDOK_PLAY > 0 & isEmpty == true & !nned)
 		{
 			distance = Vector3.Distance(Camera.main.transform.position, this.gameObject.transform.position);
 
@@ -205,7 +204,7 @@ public class TRAFFIC_LEFTRIGHT : MonoBehaviour {
 
 		// After 7 seconds, an idle free car rolls 0 to 299 each frame and starts a random lane
 		// change only on a 1, about one chance in 300 per frame.
-		if(isEmpty == s & perestroy_rnd != 1 & perestroy_rnd != -1 & perestroy_rnd !=-2 & timer > 7)
+		if(isEmpty == true & perestroy_rnd != 1 & perestroy_rnd != -1 & perestroy_rnd !=-2 & timer > 7)
 		{
 			perestroy_rnd = Random.Range(0, 300);
 		}
