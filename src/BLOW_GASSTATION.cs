@@ -3,12 +3,12 @@ using UnityEngine;
 public class BLOW_GASSTATION : MonoBehaviour {
     public GameObject FIRE;
     public GameObject EXPLODE;
-    int h = 0;
+    int blown = 0;
     void OnTriggerEnter(Collider car2) {
-        // Fires only when the player enters faster than 35. h blocks a second trigger before
+        // Fires only when the player enters faster than 35. blown blocks a second trigger before
         // Destroy takes effect.
-        if (car2.gameObject.tag == "Player" & h == 0 & RCC_CarControllerV3.CAR_SPEED > 35) {
-            h = 1;
+        if (car2.gameObject.tag == "Player" & blown == 0 & RCC_CarControllerV3.CAR_SPEED > 35) {
+            blown = 1;
             var myExplosion = Instantiate(EXPLODE, transform.position, transform.rotation);
             var myFire = Instantiate(FIRE, transform.position, transform.rotation);
             // Every rigidbody within 2000 units is pushed.

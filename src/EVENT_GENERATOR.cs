@@ -3,14 +3,14 @@ using UnityEngine;
 public class EVENT_GENERATOR : MonoBehaviour
 {
     public GameObject PREFAB;
-    int gg;
+    int rolled;
     int Rnd;
 
     private void OnTriggerEnter(Collider car)
     {
-        // gg blocks a second roll until the player leaves the trigger, so one pass gives one
+        // rolled blocks a second roll until the player leaves the trigger, so one pass gives one
         // chance.
-        if (car.gameObject.tag == "Player2" & gg == 0 & !MISSION_MANAGER.IN_MISSION)
+        if (car.gameObject.tag == "Player2" & rolled == 0 & !MISSION_MANAGER.IN_MISSION)
         {
             // Chance of an event is 1/8, 1/5 or 1/3 for EVENTS 0, 1, 2; any other value reuses the
             // previous Rnd.
@@ -27,7 +27,7 @@ public class EVENT_GENERATOR : MonoBehaviour
                 Rnd = Random.Range(0, 3);
             }
 
-            gg = 1;
+            rolled = 1;
             if (Rnd == 1)
             {
                 RACIA_.EVENT_INZONE = true;
@@ -37,9 +37,9 @@ public class EVENT_GENERATOR : MonoBehaviour
     }
     private void OnTriggerExit(Collider car)
     {
-        if (car.gameObject.tag == "Player2" & gg == 1)
+        if (car.gameObject.tag == "Player2" & rolled == 1)
         {
-            gg = 0;
+            rolled = 0;
             RACIA_.EVENT_INZONE =false;
         }
     }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class EVENT_RANDOM : MonoBehaviour
 {
     public GameObject[] EVENTS;
-    int h, rnd;
+    int rnd;
 
 
     private void OnTriggerExit(Collider car2)
@@ -39,10 +39,10 @@ public class EVENT_RANDOM : MonoBehaviour
                 {
                     rnd = Random.Range(0, i + 1);
                 }
-                GameObject eze = Instantiate(EVENTS[rnd]);
+                GameObject spawned = Instantiate(EVENTS[rnd]);
                 // false keeps the prefab's local position, so the event appears relative to this
                 // trigger.
-                eze.gameObject.transform.SetParent(gameObject.transform, false);
+                spawned.gameObject.transform.SetParent(gameObject.transform, false);
                 RACIA_.EVENT_INZONE = true;
             }
         }

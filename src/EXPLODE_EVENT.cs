@@ -5,7 +5,7 @@ using UnityEngine;
 public class EXPLODE_EVENT : MonoBehaviour
 {
     public GameObject EXPLODE_PREFAB, EXPLODE_POS;
-    int h, rnd;
+    int rolled, rnd;
 
     IEnumerator EXPLODE_TIMER()
     {
@@ -35,9 +35,9 @@ public class EXPLODE_EVENT : MonoBehaviour
 
     private void OnTriggerEnter(Collider car2)
     {
-        if(car2.gameObject.tag == "Player" & h == 0)
+        if(car2.gameObject.tag == "Player" & rolled == 0)
         {
-            h = 1;
+            rolled = 1;
             rnd = Random.Range(0, 3);
             if (rnd == 0)
             {

@@ -22,14 +22,14 @@ public class HIDE_MC : MonoBehaviour {
       public Text MONEY;
       public Text XP;
 
-	int g;
+	int ad_shown;
 
 
 	void OnEnable(){
 
 
 		// Resets the one-ad-per-showing guard.
-		g = 0;
+		ad_shown = 0;
 
 
 		UI.SetActive(false);
@@ -124,7 +124,7 @@ if (POPUP_SND != null)
 
 				// Non-premium players get a rewarded video if one is ready, otherwise an
 				// interstitial.
-				if (MENU_MANAGER.PREMIUM_VERSION == false && g == 0)
+				if (MENU_MANAGER.PREMIUM_VERSION == false && ad_shown == 0)
 				{
 
 
@@ -138,7 +138,7 @@ if (POPUP_SND != null)
                     }
                 
                
-                    g = 1;
+                    ad_shown = 1;
 				}
 
 

@@ -316,9 +316,9 @@ public class MusicPlayer : MonoBehaviour
              {
 
                  SONGNAME_UI.SetActive(true);
-                  string a = gameObject.GetComponent<AudioSource>().clip.name;
+                  string clip_name = gameObject.GetComponent<AudioSource>().clip.name;
           // clip.name is the file name set in LoadFile, so dropping 4 characters removes ".mp3".
-          SONG_.GetComponent<Text>().text = "" + a.Substring(0, a.Length-4);
+          SONG_.GetComponent<Text>().text = "" + clip_name.Substring(0, clip_name.Length-4);
              
              }
 

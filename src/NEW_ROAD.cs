@@ -44,8 +44,8 @@ public class NEW_ROAD : MonoBehaviour
                   // GameObject.Find returns only active objects, and the leading "/" limits it to
                   // root objects, so each template must be an active root object.
                   STANDART_ROAD = GameObject.Find("/[PREFAB_STANDART]");
-                  GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                  GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
               
              
           }
@@ -55,8 +55,8 @@ public class NEW_ROAD : MonoBehaviour
                TRAFFIC_MANAGMENT.TUNELPOINT = false;
                  TRAFFIC_MANAGMENT.BENZPOINT = false;
                   STANDART_ROAD = GameObject.Find("/[PREFAB_STANDART]");
-                   GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                   GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
              
           }
           else if(RND == 2)
@@ -65,8 +65,8 @@ public class NEW_ROAD : MonoBehaviour
              TRAFFIC_MANAGMENT.TUNELPOINT = false;
                TRAFFIC_MANAGMENT.BENZPOINT = false;
                   STANDART_ROAD = GameObject.Find("/[PREFAB_INDUSTRIAL]");
-                   GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                   GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
          
           }
           else if(RND == 3 & TRAFFIC_MANAGMENT.TUNELPOINT == true)
@@ -75,8 +75,8 @@ public class NEW_ROAD : MonoBehaviour
                  TRAFFIC_MANAGMENT.TUNELPOINT = false;
                  TRAFFIC_MANAGMENT.BENZPOINT = false;
                   STANDART_ROAD = GameObject.Find("/[PREFAB_STANDART]");
-                   GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                   GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
               
              
           }
@@ -87,8 +87,8 @@ public class NEW_ROAD : MonoBehaviour
               // and two tunnels never adjoin.
               TRAFFIC_MANAGMENT.TUNELPOINT = true;
                  STANDART_ROAD = GameObject.Find("/[PREFAB_TUNEL]");
-                  GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                  GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
               
              
           }
@@ -98,8 +98,8 @@ public class NEW_ROAD : MonoBehaviour
               TRAFFIC_MANAGMENT.TUNELPOINT = false; 
               TRAFFIC_MANAGMENT.BENZPOINT = false;
              STANDART_ROAD = GameObject.Find("/[PREFAB_FIELD]");
-              GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+              GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
              
           }
            else if(RND == 5)
@@ -108,8 +108,8 @@ public class NEW_ROAD : MonoBehaviour
               TRAFFIC_MANAGMENT.TUNELPOINT = false; 
               TRAFFIC_MANAGMENT.BENZPOINT = false;
                   STANDART_ROAD = GameObject.Find("/[PREFAB_CITY]");
-                   GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                   GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
              
           }
            else if(RND == 6)
@@ -118,8 +118,8 @@ public class NEW_ROAD : MonoBehaviour
               TRAFFIC_MANAGMENT.TUNELPOINT = false;
                TRAFFIC_MANAGMENT.BENZPOINT = false;
                   STANDART_ROAD = GameObject.Find("/[PREFAB_VILLAGE]");
-                   GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                   GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
              
           }
           else if(RND == 7)
@@ -128,8 +128,8 @@ public class NEW_ROAD : MonoBehaviour
              TRAFFIC_MANAGMENT.TUNELPOINT = false;  
               TRAFFIC_MANAGMENT.BENZPOINT = false;
                  STANDART_ROAD = GameObject.Find("/[PREFAB_STANDART]");
-                  GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                  GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
              
           }
 
@@ -140,8 +140,8 @@ public class NEW_ROAD : MonoBehaviour
                TRAFFIC_MANAGMENT.BENZPOINT = true;
                   STANDART_ROAD = GameObject.Find("/[PREFAB_BENZIN]");
                   TRAFFIC_MANAGMENT.BENZ_NEAR = true;
-                   GameObject tt =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
-                  tt.SetActive(true);
+                   GameObject road =  Instantiate(STANDART_ROAD, new Vector3(END.transform.position.x + 263.5f,0,TRAFFIC_MANAGMENT.SMECH_ROAD) , transform.rotation);
+                  road.SetActive(true);
              
           }
       }

@@ -469,13 +469,13 @@ public class RACING_MANAGMENT : MonoBehaviour
                     RESTART_MORE.SetActive(false);
 
                     // Unlocks the next race, e.g. ID 4 writes "RACING5".
-                    int temp1 = ID + 1;
-                    PlayerPrefs.SetInt("RACING" + temp1, 1);
+                    int next_id = ID + 1;
+                    PlayerPrefs.SetInt("RACING" + next_id, 1);
 
-                    int temp3 = PlayerPrefs.GetInt("RACING_MEDAL" + ID);
+                    int best_place = PlayerPrefs.GetInt("RACING_MEDAL" + ID);
 
                     // Lower is better, so only a smaller place overwrites the stored medal.
-                    if (mesto_current < temp3)
+                    if (mesto_current < best_place)
                     {
                         PlayerPrefs.SetInt("RACING_MEDAL" + ID, mesto_current);
                     }

@@ -8,7 +8,7 @@ using GooglePlayGames;
 public class RADAR_ : MonoBehaviour
 {
     public int RADAR_SPEED;
-    int h;
+    int rolled;
     public GameObject CAM_EFFECT;
     public AudioClip SND_EFFECT; 
     public GameObject SHTRAF_WINDOW;
@@ -24,11 +24,11 @@ public class RADAR_ : MonoBehaviour
                 if (RCC_CarControllerV3.CAR_SPEED > (RADAR_SPEED + 20))
                 {
 
-                    // h latches at 1 and nothing in this class clears it, so each camera fines at
+                    // rolled latches at 1 and nothing in this class clears it, so each camera fines at
                     // most once per scene load.
-                    if (h == 0)
+                    if (rolled == 0)
                     {
-                        // The anti-radar rolls once: a 1-in-4 chance of the fine, and h latches
+                        // The anti-radar rolls once: a 1-in-4 chance of the fine, and rolled latches
                         // either way, so a missed fine is not rolled again on the next step.
                         if (GAME.ANTIRADAR_ == 1)
                         {
@@ -38,7 +38,7 @@ public class RADAR_ : MonoBehaviour
                         {
                             rnd = 1;
                         }
-                        h = 1;
+                        rolled = 1;
 
                         if (rnd == 1)
                         {

@@ -34,11 +34,11 @@ public class SKIN_ : MonoBehaviour
  {
 	// Resets the tint on every tagged tile and then darkens this one, so only one tile looks
 	// selected.
-	GameObject[] oj = GameObject.FindGameObjectsWithTag("SKIN");
+	GameObject[] tiles = GameObject.FindGameObjectsWithTag("SKIN");
 	
-	foreach (GameObject ov in oj)
+	foreach (GameObject tile in tiles)
 	{
-		ov.GetComponent<Image>().color = new Color (1f, 1f, 1f, 1f); 
+		tile.GetComponent<Image>().color = new Color (1f, 1f, 1f, 1f); 
 	}
 	
 	ID = ID_;
@@ -78,11 +78,11 @@ public class SKIN_ : MonoBehaviour
     public void SELECT()
 	{
 	
-	GameObject[] oj = GameObject.FindGameObjectsWithTag("SKIN");
+	GameObject[] tiles = GameObject.FindGameObjectsWithTag("SKIN");
 	
-	foreach (GameObject ov in oj)
+	foreach (GameObject tile in tiles)
 	{
-		ov.GetComponent<Image>().color = new Color (1f, 1f, 1f, 1f); 
+		tile.GetComponent<Image>().color = new Color (1f, 1f, 1f, 1f); 
 	}
 	
     ID = ID_;
@@ -153,9 +153,9 @@ public class SKIN_ : MonoBehaviour
 
  void REPAINT()
  {
-	foreach (GameObject ov in GameObject.FindGameObjectsWithTag("SKIN"))
+	foreach (GameObject tile in GameObject.FindGameObjectsWithTag("SKIN"))
 	{
-		ov.GetComponent<SKIN_>().UPD();
+		tile.GetComponent<SKIN_>().UPD();
 	}
  }
 
@@ -166,11 +166,11 @@ public class SKIN_ : MonoBehaviour
  private void OnEnable()
 	{ 
 	
-	GameObject[] oj = GameObject.FindGameObjectsWithTag("SKIN");
+	GameObject[] tiles = GameObject.FindGameObjectsWithTag("SKIN");
 	
-	foreach (GameObject ov in oj)
+	foreach (GameObject tile in tiles)
 	{
-		ov.GetComponent<Image>().color = new Color (1f, 1f, 1f, 1f); 
+		tile.GetComponent<Image>().color = new Color (1f, 1f, 1f, 1f); 
 	} 
 	
 	if(IS_ITEM == false)

@@ -35,7 +35,7 @@ public class SLEEP_SERVICE : MonoBehaviour
     /// <summary>
     /// Camera yaw during rest; it is never reset, so the next rest resumes from the last angle.
     /// </summary>
-    float yy;
+    float yaw;
     void Awake()
     {
         SLP = 0;
@@ -235,8 +235,8 @@ public class SLEEP_SERVICE : MonoBehaviour
                 WELCOME_TEXT.text = "Good night!";
             }
             // Yaw turns at 5 degrees per second while resting.
-            Camera.main.transform.rotation = Quaternion.Euler(0, yy, 0);
-            yy = yy + Time.deltaTime * 5;
+            Camera.main.transform.rotation = Quaternion.Euler(0, yaw, 0);
+            yaw = yaw + Time.deltaTime * 5;
             SLEEP = SLEEP + Time.deltaTime * 4;
             if (SLEEP > 1)
             {
