@@ -269,12 +269,12 @@ public class BASE_SERVICE : MonoBehaviour {
 		CARGO_MODE.CARGO_BONUS_DANGER = 0;
 		CARGO_MODE.CARGO_BONUS_XRUPK = 0;
 		GAME.KUZOV_SELECT = 0;
-		// Non-premium players get ad type 128 when it can be shown, otherwise type 3.
+		// Non-premium players get a rewarded video when it can be shown, otherwise an interstitial.
 		if (MENU_MANAGER.PREMIUM_VERSION == false) {
-			if (AppodealAds.Unity.Api.Appodeal.canShow (128)) {
-				AppodealAds.Unity.Api.Appodeal.show (128);
+			if (AppodealAds.Unity.Api.Appodeal.canShow (AppodealAds.Unity.Api.Appodeal.REWARDED_VIDEO)) {
+				AppodealAds.Unity.Api.Appodeal.show (AppodealAds.Unity.Api.Appodeal.REWARDED_VIDEO);
 			} else {
-				AppodealAds.Unity.Api.Appodeal.show (3);
+				AppodealAds.Unity.Api.Appodeal.show (AppodealAds.Unity.Api.Appodeal.INTERSTITIAL);
 			}
 		}
 	}

@@ -232,14 +232,14 @@ public class BENZIN_SERVICE : MonoBehaviour {
                     }
                 }
                 if (!MENU_MANAGER.PREMIUM_VERSION) {
-                    // Non-premium players see an ad on half of the finished fills. If the first ad
-                    // type cannot be shown, the other is requested.
+                    // Non-premium players see an ad on half of the finished fills. If a rewarded
+                    // video cannot be shown, an interstitial is requested.
                     int rnd = UnityEngine.Random.Range(0, 2);
                     if (rnd == 1) {
-                        if (Appodeal.canShow(128)) {
-                            Appodeal.show(128);
+                        if (Appodeal.canShow(Appodeal.REWARDED_VIDEO)) {
+                            Appodeal.show(Appodeal.REWARDED_VIDEO);
                         } else {
-                            Appodeal.show(3);
+                            Appodeal.show(Appodeal.INTERSTITIAL);
                         }
                     }
                 }

@@ -246,13 +246,13 @@ public class DPS_SERVICE_ : MonoBehaviour
                     int rnd_a = UnityEngine.Random.Range(0, 2);
                     if (rnd_a == 1)
                     {
-                            if (Appodeal.canShow(128))
+                            if (Appodeal.canShow(Appodeal.REWARDED_VIDEO))
                             {
-                                Appodeal.show(128);
+                                Appodeal.show(Appodeal.REWARDED_VIDEO);
                             }
                             else
                             {
-                                Appodeal.show(3);
+                                Appodeal.show(Appodeal.INTERSTITIAL);
                             }
                     }
                 }

@@ -10,7 +10,6 @@ using UnityEngine.SocialPlatforms;
 /// </summary>
 public class RACING_MANAGMENT : MonoBehaviour
 {  
-    private const int NON_SKIPPABLE_VIDEO_AD = 128;
 
     public GameObject CANVAS_OLD;
     public GameObject CANVAS_NEW;
@@ -506,9 +505,9 @@ public class RACING_MANAGMENT : MonoBehaviour
                         {
                             // Non-premium players get the video when it is available and an
                             // interstitial otherwise.
-                            if (Appodeal.canShow(NON_SKIPPABLE_VIDEO_AD))
+                            if (Appodeal.canShow(Appodeal.REWARDED_VIDEO))
                             {
-                                Appodeal.show(NON_SKIPPABLE_VIDEO_AD);
+                                Appodeal.show(Appodeal.REWARDED_VIDEO);
                             }
                             else
                             {
@@ -540,9 +539,9 @@ public class RACING_MANAGMENT : MonoBehaviour
                         REKLAMA = 1;
                         if (MENU_MANAGER.PREMIUM_VERSION == false)
                         {
-                            if (Appodeal.canShow(NON_SKIPPABLE_VIDEO_AD))
+                            if (Appodeal.canShow(Appodeal.REWARDED_VIDEO))
                             {
-                                Appodeal.show(NON_SKIPPABLE_VIDEO_AD);
+                                Appodeal.show(Appodeal.REWARDED_VIDEO);
                             }
                             else
                             {
@@ -572,9 +571,9 @@ public class RACING_MANAGMENT : MonoBehaviour
 
                         if (MENU_MANAGER.PREMIUM_VERSION == false)
                         {
-                            if (Appodeal.canShow(NON_SKIPPABLE_VIDEO_AD))
+                            if (Appodeal.canShow(Appodeal.REWARDED_VIDEO))
                             {
-                                Appodeal.show(NON_SKIPPABLE_VIDEO_AD);
+                                Appodeal.show(Appodeal.REWARDED_VIDEO);
                             }
                             else
                             {

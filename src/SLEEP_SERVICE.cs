@@ -279,18 +279,18 @@ public class SLEEP_SERVICE : MonoBehaviour
                 }
                 if (MENU_MANAGER.PREMIUM_VERSION == false)
                 {
-                    // Non-premium players get an ad after about half of completed rests; if the
-                    // first placement can't show, the second is requested without a canShow check.
+                    // Non-premium players get an ad after about half of completed rests; if a
+                    // rewarded video can't show, an interstitial is requested without a canShow check.
                     int ad_rnd = UnityEngine.Random.Range(0, 2);
                     if (ad_rnd == 1)
                     {
-                        if (Appodeal.canShow(128))
+                        if (Appodeal.canShow(Appodeal.REWARDED_VIDEO))
                         {
-                            Appodeal.show(128);
+                            Appodeal.show(Appodeal.REWARDED_VIDEO);
                         }
                         else
                         {
-                            Appodeal.show(3);
+                            Appodeal.show(Appodeal.INTERSTITIAL);
                         }
                     }
                 }

@@ -270,17 +270,17 @@ public class WASH_SERVICE_ : MonoBehaviour
                    {
                    });
 
-                // Ads show only without premium; if the first flag value cannot show, the other is
+                // Ads show only without premium; if a rewarded video cannot show, an interstitial is
                 // used.
                 if (!MENU_MANAGER.PREMIUM_VERSION)
                 {
-                    if (AppodealAds.Unity.Api.Appodeal.canShow(128))
+                    if (AppodealAds.Unity.Api.Appodeal.canShow(AppodealAds.Unity.Api.Appodeal.REWARDED_VIDEO))
                     {
-                        AppodealAds.Unity.Api.Appodeal.show(128);
+                        AppodealAds.Unity.Api.Appodeal.show(AppodealAds.Unity.Api.Appodeal.REWARDED_VIDEO);
                     }
                     else
                     {
-                        AppodealAds.Unity.Api.Appodeal.show(3);
+                        AppodealAds.Unity.Api.Appodeal.show(AppodealAds.Unity.Api.Appodeal.INTERSTITIAL);
                     }
                 }
 
