@@ -451,13 +451,13 @@ public class CARGO_RESULT : MonoBehaviour
             {
                 if (GAME.MY_COMPANY == 1)
                 {
-                    int s;
+                    int rnd;
 
-                    // Random.Range with ints excludes the upper bound, so s is 0 or 1, a 50 %
+                    // Random.Range with ints excludes the upper bound, so rnd is 0 or 1, a 50 %
                     // chance.
-                    s = Random.Range(0, 2);
+                    rnd = Random.Range(0, 2);
 
-                    if (s == 1)
+                    if (rnd == 1)
                         BASE_SERVICE.NEW_LICENSE = true;
                 }
             }

@@ -781,7 +781,7 @@ public class RACING_MANAGMENT : MonoBehaviour
         {
             // Float division gives the fraction, e.g. 3 of 8 is 0.375. A CHECKPOINT_ALL of 0
             // yields NaN or infinity.
-            POLOSA.GetComponent<Image>().fillAmount = ((float)checkpoint / (float)CHECKPOINT_ALL);
+            POLOSA.GetComponent<Image>().fillAmount = ((float)checkpoint / CHECKPOINT_ALL);
             CHECKPOINT_EFFECT.SetActive(true);
             in_checkpoint = false;
         }
