@@ -161,7 +161,7 @@ public class RACING_COMTROL : MonoBehaviour {
 			}
 		}
 		if (in_checkpoint) {
-			// The float casts avoid integer division. For example, 3 of 10 checkpoints gives 0.3.
+			// The float cast avoids integer division. For example, 3 of 10 checkpoints gives 0.3.
 			POLOSA.GetComponent<Image>().fillAmount = (float)checkpoint/CHECKPOINT_ALL;
 			CHECKPOINT_EFFECT.SetActive (true);
 			in_checkpoint = false;

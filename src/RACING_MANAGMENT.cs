@@ -10,7 +10,6 @@ using UnityEngine.SocialPlatforms;
 /// </summary>
 public class RACING_MANAGMENT : MonoBehaviour
 {  
-
     public GameObject CANVAS_OLD;
     public GameObject CANVAS_NEW;
     public bool DEV_MODE;
