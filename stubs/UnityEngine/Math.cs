@@ -74,13 +74,16 @@ namespace UnityEngine
 		public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
 
 		static float Degrees(double radians) { double d = radians * 180 / Math.PI % 360; return (float)(d < 0 ? d + 360 : d); }
+		/// <summary>The pitch and the yaw that turn the forward axis onto this direction.</summary>
+		static float Pitch(Vector3 f) => Degrees(Math.Asin(Math.Clamp(-f.y, -1f, 1f)));
+		static float Yaw(Vector3 f) => Degrees(Math.Atan2(f.x, f.z));
 
 		public Vector3 eulerAngles
 		{
 			get
 			{
 				Vector3 f = this * Vector3.forward, u = this * Vector3.up;
-				float ex = Degrees(Math.Asin(Mathf.Clamp01((1 - f.y) / 2) * 2 - 1)), ey = Degrees(Math.Atan2(f.x, f.z));
+				float ex = Pitch(f), ey = Yaw(f);
 				var noZ = Euler(ex, ey, 0);
 				return new Vector3(ex, ey, Degrees(Math.Atan2(-Vector3.Dot(u, noZ * Vector3.right), Vector3.Dot(u, noZ * Vector3.up))));
 			}
@@ -89,7 +92,7 @@ namespace UnityEngine
 		public static Quaternion LookRotation(Vector3 forward)
 		{
 			var f = forward.normalized;
-			return f == Vector3.zero ? identity : Euler(Degrees(Math.Asin(Mathf.Clamp01((1 - f.y) / 2) * 2 - 1)), Degrees(Math.Atan2(f.x, f.z)), 0);
+			return f == Vector3.zero ? identity : Euler(Pitch(f), Yaw(f), 0);
 		}
 
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
